@@ -194,11 +194,11 @@ dir_base2 = dir_base;
 }
 else
 {
-dir_base = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData); // C//users//username//AppData//Roaming
+dir_base = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData); // C//users//username//AppData//Local
 dir_base += "//BridgeProject";
 
 dir_base2 = dir_base;
-dir_base2 += "//Profile1";
+dir_base2 += "//PROFILE1";
 }
 
 // Every folder is created only when this probe folder is absent. Creating a folder that already
@@ -207,30 +207,30 @@ if (!System.IO.Directory.Exists(dir_base2))
 {
 System.IO.Directory.CreateDirectory(dir_base); // cria dir do game
 
-dir_base2 = (dir_base + "//Profile1");
+dir_base2 = (dir_base + "//PROFILE1");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Profile2");
+dir_base2 = (dir_base + "//PROFILE2");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Profile3");
+dir_base2 = (dir_base + "//PROFILE3");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Profile4");
+dir_base2 = (dir_base + "//PROFILE4");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Profile5");
+dir_base2 = (dir_base + "//PROFILE5");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Profile6");
+dir_base2 = (dir_base + "//PROFILE6");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Profile7");
+dir_base2 = (dir_base + "//PROFILE7");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Profile8");
+dir_base2 = (dir_base + "//PROFILE8");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
-dir_base2 = (dir_base + "//Records");
+dir_base2 = (dir_base + "//RECORDS");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do Records game
-dir_base2 = (dir_base + "//Screenshots");
+dir_base2 = (dir_base + "//SCREENSHOTS");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do Screenshots game
-dir_base2 = (dir_base + "//Custom");
+dir_base2 = (dir_base + "//CUSTOM");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do Customizados game
 
-dir_base2 = (dir_base + "/Profile1");
+dir_base2 = (dir_base + "/PROFILE1");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
 Debug.Log("***  CRIEI DIR dir Teste PC/MAC folder: " + dir_base2);
 }
@@ -323,14 +323,14 @@ total_horas ++;
 public IEnumerator Load_perfil(object numero)
 {
 
-if (perfil_numero <= 1) diretorio = dir_base + "//Profile1//";
-if (perfil_numero == 2) diretorio = dir_base + "//Profile2//";
-if (perfil_numero == 3) diretorio = dir_base + "//Profile3//";
-if (perfil_numero == 4) diretorio = dir_base + "//Profile4//";
-if (perfil_numero == 5) diretorio = dir_base + "//Profile5//";
-if (perfil_numero == 6) diretorio = dir_base + "//Profile6//";
-if (perfil_numero == 7) diretorio = dir_base + "//Profile7//";
-if (perfil_numero == 8) diretorio = dir_base + "//Profile8//";
+if (perfil_numero <= 1) diretorio = dir_base + "//PROFILE1//";
+if (perfil_numero == 2) diretorio = dir_base + "//PROFILE2//";
+if (perfil_numero == 3) diretorio = dir_base + "//PROFILE3//";
+if (perfil_numero == 4) diretorio = dir_base + "//PROFILE4//";
+if (perfil_numero == 5) diretorio = dir_base + "//PROFILE5//";
+if (perfil_numero == 6) diretorio = dir_base + "//PROFILE6//";
+if (perfil_numero == 7) diretorio = dir_base + "//PROFILE7//";
+if (perfil_numero == 8) diretorio = dir_base + "//PROFILE8//";
 
 string nome_arquivo = "";
 nome_arquivo = (diretorio + nome_arquivo_perfil + ".txt");
@@ -522,14 +522,14 @@ mapa_atual = 1;
 
 string aux = "";
 
-if (perfil_numero <= 1) diretorio = dir_base + "//Profile1//";
-if (perfil_numero == 2) diretorio = dir_base + "//Profile2//";
-if (perfil_numero == 3) diretorio = dir_base + "//Profile3//";
-if (perfil_numero == 4) diretorio = dir_base + "//Profile4//";
-if (perfil_numero == 5) diretorio = dir_base + "//Profile5//";
-if (perfil_numero == 6) diretorio = dir_base + "//Profile6//";
-if (perfil_numero == 7) diretorio = dir_base + "//Profile7//";
-if (perfil_numero == 8) diretorio = dir_base + "//Profile8//";
+if (perfil_numero <= 1) diretorio = dir_base + "//PROFILE1//";
+if (perfil_numero == 2) diretorio = dir_base + "//PROFILE2//";
+if (perfil_numero == 3) diretorio = dir_base + "//PROFILE3//";
+if (perfil_numero == 4) diretorio = dir_base + "//PROFILE4//";
+if (perfil_numero == 5) diretorio = dir_base + "//PROFILE5//";
+if (perfil_numero == 6) diretorio = dir_base + "//PROFILE6//";
+if (perfil_numero == 7) diretorio = dir_base + "//PROFILE7//";
+if (perfil_numero == 8) diretorio = dir_base + "//PROFILE8//";
 
 string arquivo = "";
 arquivo = (diretorio + nome_arquivo_perfil + ".txt");
@@ -738,7 +738,7 @@ if (!System.IO.Directory.Exists(dir_base))
 Debug.Log("NAO EXISTE = CRIA DIR : " + dir_base);
 System.IO.Directory.CreateDirectory(dir_base); // cria dir do game
 string dir_base2;
-dir_base2 = (dir_base + "/Profile1");
+dir_base2 = (dir_base + "/PROFILE1");
 System.IO.Directory.CreateDirectory(dir_base2); // cria dir do game
 Debug.Log("NAO EXISTE = CRIA DIR 2 : " + dir_base2);
 }
@@ -779,7 +779,7 @@ Debug.Log("<FIM> SAVE ESTADO : " + arquivo_estado);
 
 /// <summary>
 /// Reads the session state when the file exists and sends it to the start menu. It then always
-/// starts the profile load, which uses perfil_numero from the file or 0 (so Profile1) if there is
+/// starts the profile load, which uses perfil_numero from the file or 0 (so PROFILE1) if there is
 /// no file.
 /// </summary>
 public void Load_estado()

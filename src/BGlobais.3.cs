@@ -1,11 +1,9 @@
 using UnityEngine;
-using Steamworks;
 
 using System;
 using System.Security.Cryptography;
 
 
-using UnityEngine.SceneManagement;
 
 
 public partial class BGlobais : MonoBehaviour

@@ -84,65 +84,6 @@ public partial class BPeca : MonoBehaviour
 	
 	
 	
-	public IEnumerator Duplica_peca()
-	{	
-		string nome_peca;	
-		GameObject peca_duplicada;
-		GameObject peca_objeto;	
-		Vector3 pos_original;
-		
-		nome_peca = gameObject.name;
-		pos_original = transform.position;
-		// Connection names are stored before cloning so the copy can find its counterparts by name
-		// once it has been renamed.
-		if(meu_mirror)
-			nome_mirror = meu_mirror.gameObject.name;
-		
-		if(x1)
-			nome_x1 = x1.gameObject.name;
-		if(x2)
-			nome_x2 = x2.gameObject.name;
-		if(conecta1)
-			nome_conecta1 = conecta1.gameObject.name;
-		if(conecta2)
-			nome_conecta2 = conecta2.gameObject.name;
-		if(conecta3)
-			nome_conecta3 = conecta3.gameObject.name;
-		if(conecta4)
-			nome_conecta4 = conecta4.gameObject.name;
-			
-			
-		// The copy is offset 16 in x and y; the lift keeps it from starting in contact and
-		// sliding.
-		pos_original.x = pos_original.x + 16;
-		pos_original.y = pos_original.y + 16;			// decola peca pra nao iniciar com deslize
-		peca_objeto = gameObject;
-		peca_duplicada = Instantiate (peca_objeto, pos_original, transform.rotation) as GameObject;
-		if(!peca_duplicada)
-		{
-			yield break;
-		}
-		peca_scri = peca_duplicada.GetComponent (typeof(BPeca)) as BPeca;
-		// Flags the copy as a duplicate straight away, before any of its own coroutines run.
-		peca_scri.duplicada = 1;
-
-		
-		yield return new WaitForSeconds (0.5f);
-		
-		// Rename happens after a delay; the "D" suffix marks the copy.
-		peca_duplicada.gameObject.name = nome_peca + "D";
-
-		yield return new WaitForSeconds (0.5f);					// DELAY - faz tempo os mirrors relacionarem e rebatizarem
-		
-		
-		
-		peca_scri = peca_duplicada.GetComponent (typeof(BPeca)) as BPeca;
-		// Runs only after both delays, so the copy's mirrors have had time to link up and be
-		// renamed.
-		peca_scri.Recompoe_duplicada();
-		
-		cursor_scri.Undo_add(peca_duplicada);
-	}
 	
 	
 	

@@ -6,7 +6,7 @@ using System;
 /// renaming a field drops the value already saved under the old name.
 /// </summary>
 [Serializable]
-public class BPeca : UnityEngine.MonoBehaviour
+public partial class BPeca : UnityEngine.MonoBehaviour
 {
     /// <summary>
     /// This field is private and unmarked, so Unity does not save it with the component; it starts

@@ -1094,7 +1094,7 @@ public class BSet : MonoBehaviour
     /// <summary>
     /// The idioma parameter hides the field of the same name. Here it is only used for logging.
     /// </summary>
-    IEnumerator Define_textos(int idioma)
+    public IEnumerator Define_textos(int idioma)
     {
         // The delay gives "1_Textos" time to exist before it is searched for.
         yield return new WaitForSeconds(0.1f);

@@ -935,7 +935,7 @@ public class BStart : MonoBehaviour
         var path = string.Empty;
         // Custom maps are read from the Custom folder under dir_base. The name is built with
         // backslashes even when dir_base was set for OS X.
-        path = dir_base + "\\Custom\\";
+        path = dir_base + "\\CUSTOM\\";
         path_list = path;
         var dirinfo = new DirectoryInfo(path);
         var dummy_arquivos = dirinfo.GetFiles();
