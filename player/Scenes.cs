@@ -17,6 +17,7 @@ namespace Player
             switch (index)
             {
                 case 0: return Launcher();
+                case int n when n >= 1 && n <= 48: return Level(n);
                 default: Unbuilt = index; return "";
             }
         }

@@ -662,7 +662,7 @@ public class BStart : MonoBehaviour
             }
             // Holding plus or minus moves the sky clock by two hours per second, kept within 0 to
             // 23. The first press switches to the dynamic sky.
-            hora_atual += 2 * Time.deltaTime;
+            hora_atual = hora + 2 * Time.deltaTime;
             hora_atual = Mathf.Clamp(hora_atual, 0, 23);
             sky_scri.TIME = hora_atual;
             hora = hora_atual;
@@ -674,7 +674,7 @@ public class BStart : MonoBehaviour
                 usa_hora = 1;
                 Liga_skydome();
             }
-            hora_atual -= 2 * Time.deltaTime;
+            hora_atual = hora - 2 * Time.deltaTime;
             hora_atual = Mathf.Clamp(hora_atual, 0, 23);
             sky_scri.TIME = hora_atual;
             hora = hora_atual;
@@ -1161,6 +1161,191 @@ public class BStart : MonoBehaviour
             total_mapas_listados = steam_scri.total_mapas_listados;
             total_mapas_geral = steam_scri.total_mapas_geral;
         }
+    }
+
+    /// <summary>
+    /// Draws the in-level menu: 1 main menu, 2 help pages, 3 map groups, 4 levels of a group, 6 the
+    /// map summary before play, 10 the next map after a win, and the quit question over any of them.
+    /// Mode 0 leaves the screen to BGlobais. Buttons are hit areas with the hint as tooltip and the
+    /// icon drawn on top, as in BGlobais.OnGUI.
+    /// </summary>
+    void OnGUI()
+    {
+        if (!strings || UnityEngine.Application.loadedLevel == 0) return;
+        if (loading == 1)
+        {
+            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), img_load);
+            return;
+        }
+        if (modo_menu == 0) return;
+        var xx = (Screen.width - 600) / 2;
+        var yy = (Screen.height - 511) / 2;
+        GUI.skin = Skin2;
+        GUI.DrawTexture(new Rect(xx, yy, 600, 511), img_janela1);
+        if (questao == 1)
+        {
+            // Only the quit question (6) is asked here; the answer yes runs the exit sequence.
+            GUI.skin = Skin3;
+            GUI.Label(new Rect(xx + 40, yy + 80, 520, 200), strings.q06);
+            if (Botao(new Rect(xx + 460, yy + 450, 48, 48), img_nao, strings.cancel)) questao = 0;
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_sim, strings.sim))
+            {
+                questao = 0;
+                questao_resposta = 2;
+                if (questao_num == 6) StartCoroutine(Sair_jogo_mesmo());
+            }
+        }
+        else if (modo_menu == 1)
+        {
+            GUI.skin = Skin3;
+            if (Item(xx + 40, yy + 80, img_continue, strings.m104)) modo_menu = 0;
+            if (Item(xx + 40, yy + 140, img_unlock, strings.unlocked)) modo_menu = 3;
+            if (Item(xx + 40, yy + 200, img_help, strings.help)) modo_menu = 2;
+            if (Item(xx + 40, yy + 260, img_fechar, strings.exit)) Sair_jogo();
+        }
+        else if (modo_menu == 2)
+        {
+            string[] titulos = { strings.m201, strings.m203, strings.m205, strings.m207, strings.help_titulo_page5 };
+            string[] hints = { strings.hint_page1, strings.hint_page2, strings.hint_page3, strings.hint_page4, strings.hint_page5 };
+            Texture2D[] paginas = { img_page1, img_page2, img_page3, img_page4, img_page5 };
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), titulos[help_page - 1]);
+            GUI.skin = Skin3;
+            if (help_page == 1) GUI.Label(new Rect(xx + 40, yy + 70, 520, 370), strings.m202);
+            if (help_page == 2) Colunas(xx, yy, strings.m204, strings.m204b, string.Empty, string.Empty);
+            if (help_page == 3) Colunas(xx, yy, strings.m206, strings.m206b, strings.m206c, strings.m206d);
+            if (help_page == 4) Colunas(xx, yy, strings.m208, strings.m208b, strings.m208c, strings.m208d);
+            if (help_page == 5) GUI.Label(new Rect(xx + 40, yy + 70, 520, 370), strings.help_page5);
+            for (var p = 1; p <= 5; p++)
+                if (Botao(new Rect(xx + 40 + (p - 1) * 56, yy + 450, 48, 48), paginas[p - 1], hints[p - 1])) help_page = p;
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) Volta_menu();
+        }
+        else if (modo_menu == 3)
+        {
+            Texture2D[] grupos = { img_grupo1, img_grupo2, img_grupo3, img_grupo4 };
+            string[] nomes = { strings.grupo1, strings.grupo2, strings.grupo3, strings.grupo4 };
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m301);
+            GUI.skin = Skin3;
+            for (var g = 1; g <= grupo_liberado; g++)
+            {
+                var r = new Rect(xx + 40 + ((g - 1) % 2) * 260, yy + 80 + ((g - 1) / 2) * 170, 240, 135);
+                if (Botao(r, grupos[g - 1], nomes[g - 1]))
+                {
+                    grupo = g;
+                    modo_menu = 4;
+                }
+                GUI.Label(new Rect(r.x, r.y + 105, 240, 30), nomes[g - 1]);
+            }
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 1;
+        }
+        else if (modo_menu == 4)
+        {
+            Texture2D[][] mapas = {
+                new[] { img_map01, img_map02, img_map03, img_map04, img_map05, img_map06, img_map07, img_map08, img_map09, img_map10, img_map11, img_map12 },
+                new[] { img_city01, img_city02, img_city03, img_city04, img_city05, img_city06, img_city07, img_city08, img_city09, img_city10, img_city11, img_city12 },
+                new[] { img_canion01, img_canion02, img_canion03, img_canion04, img_canion05, img_canion06, img_canion07, img_canion08, img_canion09, img_canion10, img_canion11, img_canion12 },
+                new[] { img_gen01, img_gen02, img_gen03, img_gen04, img_gen05, img_gen06, img_gen07, img_gen08, img_gen09, img_gen10, img_gen11, img_gen12 } };
+            int[] liberados = { mapa_liberado1, mapa_liberado2, mapa_liberado3, mapa_liberado4 };
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m401);
+            GUI.skin = Skin3;
+            for (var m = 1; m <= 12; m++)
+            {
+                var r = new Rect(xx + 40 + ((m - 1) % 4) * 132, yy + 80 + ((m - 1) / 4) * 120, 120, 90);
+                // A map past the group's unlocked count shows the padlock and only plays the refusal sound.
+                if (Botao(r, mapas[grupo - 1][m - 1], strings.m601 + m))
+                {
+                    mapa_sel = m;
+                    if (m <= liberados[grupo - 1]) Joga_mapa((grupo - 1) * 12 + m);
+                    else
+                    {
+                        audio.clip = som_nao;
+                        audio.Play();
+                    }
+                }
+                if (m > liberados[grupo - 1]) GUI.DrawTexture(new Rect(r.x + 36, r.y + 21, 48, 48), img_cadeado);
+            }
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 3;
+        }
+        else if (modo_menu == 6)
+        {
+            Texture2D[] icones = { img_car1, img_truck1, img_train1, img_ship1, img_tank1, img_vento1, img_quake1 };
+            string[] nomes = { strings.grupo1, strings.grupo2, strings.grupo3, strings.grupo4 };
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m601 + nomes[grupo - 1] + " " + (UnityEngine.Application.loadedLevel - (grupo - 1) * 12));
+            GUI.skin = Skin3;
+            GUI.Label(new Rect(xx + 40, yy + 80, 520, 60), texto_material);
+            GUI.Label(new Rect(xx + 40, yy + 150, 520, 30), texto_tamanho);
+            GUI.Label(new Rect(xx + 40, yy + 200, 520, 30), strings.tests);
+            // Wave codes are type*10 + count (1x cars ... 7x quake); 0 ends the list.
+            for (var o = 0; o < 10 && ondas[o] > 10 && ondas[o] < 80; o++)
+            {
+                GUI.DrawTexture(new Rect(xx + 40 + (o % 5) * 104, yy + 240 + (o / 5) * 70, 64, 32), icones[ondas[o] / 10 - 1]);
+                GUI.Label(new Rect(xx + 50 + (o % 5) * 104, yy + 272 + (o / 5) * 70, 90, 30), "x" + ondas[o] % 10);
+            }
+            if (Event.current.type == EventType.Repaint) tempo_menu6 -= Time.deltaTime;
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_continue, strings.hint_play) || tempo_menu6 <= 0)
+            {
+                desliga_path();
+                modo_menu = 0;
+            }
+        }
+        else if (modo_menu == 10)
+        {
+            Texture2D[] grupos = { img_grupo1, img_grupo2, img_grupo3, img_grupo4 };
+            string[] nomes = { strings.m1002, strings.m1003, strings.m1004, strings.m1005 };
+            int[] liberados = { mapa_liberado1, mapa_liberado2, mapa_liberado3, mapa_liberado4 };
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m1001);
+            GUI.skin = Skin3;
+            // Each group offers its newest unlocked map, while it has one left.
+            for (var g = 1; g <= grupo_liberado; g++)
+                if (liberados[g - 1] <= 12)
+                    if (Item(xx + 40, yy + 20 + g * 70, grupos[g - 1], nomes[g - 1] + liberados[g - 1]))
+                    {
+                        grupo = g;
+                        Joga_mapa((g - 1) * 12 + liberados[g - 1]);
+                    }
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 1;
+        }
+        GUI.skin = Skin2;
+        GUI.Label(new Rect(Input.mousePosition.x + 20, Screen.height - Input.mousePosition.y - 30, 400, 60), GUI.tooltip);
+    }
+    /// <summary>A menu line: icon and text, the whole line clickable.</summary>
+    bool Item(float x, float y, Texture2D img, string texto)
+    {
+        var clicou = Botao(new Rect(x, y, 460, 48), null, texto);
+        GUI.DrawTexture(new Rect(x, y, 48, 48), img);
+        GUI.Label(new Rect(x + 60, y + 10, 400, 40), texto);
+        return clicou;
+    }
+    bool Botao(Rect r, Texture2D img, string hint)
+    {
+        var clicou = GUI.Button(r, new GUIContent(string.Empty, hint));
+        GUI.DrawTexture(r, img);
+        if (clicou) som = 1;
+        return clicou;
+    }
+    void Colunas(int xx, int yy, string teclas, string acoes, string teclas2, string acoes2)
+    {
+        GUI.Label(new Rect(xx + 40, yy + 70, 160, 370), teclas);
+        GUI.Label(new Rect(xx + 160, yy + 70, 200, 370), acoes);
+        GUI.Label(new Rect(xx + 360, yy + 70, 80, 370), teclas2);
+        GUI.Label(new Rect(xx + 420, yy + 70, 160, 370), acoes2);
+    }
+    void Volta_menu()
+    {
+        // Help opened from the game (voltar_jogo) goes back to the game, otherwise to the main menu.
+        modo_menu = voltar_jogo == 1 ? 0 : 1;
+        voltar_jogo = 0;
+    }
+    /// <summary>Starts a level: the next scene opens on its map summary (BStart.Start, iniciar_jogo).</summary>
+    void Joga_mapa(int nivel)
+    {
+        dados_scri.iniciar_jogo = 1;
+        loading = 1;
+        UnityEngine.Application.LoadLevel(nivel);
     }
     public void Main() { }
 }

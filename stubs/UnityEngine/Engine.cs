@@ -350,21 +350,27 @@ namespace UnityEngine
                         if (t == typeof(Component) || t == typeof(MonoBehaviour)) continue;
                         if (t == typeof(Transform) && (f.Name == "_parent" || f.Name == "children")) continue;
                     }
-                    else if (f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
-                    if (f.IsInitOnly) continue;
-                    f.SetValue(dst, Remap(f.GetValue(src), map, !engine));
+                    else if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
+                    if (f.IsInitOnly || f.IsNotSerialized) continue;
+                    f.SetValue(dst, Remap(f.GetValue(src), map));
                 }
             }
         }
 
-        static object Remap(object v, Dictionary<object, object> map, bool deep)
+        static object Remap(object v, Dictionary<object, object> map)
         {
             if (v == null) return null;
             if (v is Object) return map.TryGetValue(v, out var m) ? m : v;
-            if (v is Array a && deep)
+            if (v is Array a)
             {
                 var copy = (Array)a.Clone();
-                for (int i = 0; i < a.Length; i++) copy.SetValue(Remap(a.GetValue(i), map, true), i);
+                for (int i = 0; i < a.Length; i++) copy.SetValue(Remap(a.GetValue(i), map), i);
+                return copy;
+            }
+            if (v is IList list && v.GetType().IsGenericType)
+            {
+                var copy = (IList)Activator.CreateInstance(v.GetType());
+                foreach (var x in list) copy.Add(Remap(x, map));
                 return copy;
             }
             return v;

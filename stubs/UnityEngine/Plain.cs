@@ -101,12 +101,18 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material[] mats = { new Material((Shader)null) { name = "Default-Diffuse" } };
+        [NonSerialized] bool own;
         public bool enabled = true;
         public bool castShadows = true, receiveShadows = true;
         public int lightmapIndex = -1;
         public Vector4 lightmapTilingOffset;
         public bool isVisible => enabled && gameObject.active;
-        public Material material { get => mats[0]; set => mats[0] = value; }
+        /// <summary>This renderer's own copy of its material, made on first use (as the engine does).</summary>
+        public Material material
+        {
+            get { if (!own) { mats[0] = new Material(mats[0]) { name = mats[0].name + " (Instance)" }; own = true; } return mats[0]; }
+            set { mats[0] = value; own = true; }
+        }
         public Material sharedMaterial { get => mats[0]; set => mats[0] = value; }
         public Material[] materials { get => mats; set => mats = value; }
         public Material[] sharedMaterials { get => mats; set => mats = value; }
