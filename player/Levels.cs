@@ -31,7 +31,7 @@ namespace Player
         {
             // BDados first: its Start runs first, so a level started directly has "1_Dados" before the
             // other Starts look for it (a second BDados destroys itself when 1_Dados came from scene 0).
-            Obj("Dados", typeof(BDados));
+            Dados();
             Obj("1_Steam", typeof(Steamworks));
             LevelInfo(index);
             LevelController();

@@ -38,6 +38,9 @@ namespace Player
             return go;
         }
 
+        /// <summary>The game's data object; its levels open through BStart's start branch (iniciar_jogo).</summary>
+        public static void Dados() => Obj("Dados", typeof(BDados)).GetComponent<BDados>().iniciar_jogo = 1;
+
         /// <summary>The text object: the ten language tables, English first.</summary>
         public static GameObject Texts(GameObject go)
         {
@@ -50,7 +53,7 @@ namespace Player
         /// <summary>Scene 0, the launcher: settings, language, Start and Exit.</summary>
         static string Launcher()
         {
-            Obj("Dados", typeof(BDados));   // BDados names itself "1_Dados" in its Start, before BSet looks for it
+            Dados();   // BDados names itself "1_Dados" in its Start, before BSet looks for it
             var cam = Obj("Main Camera", typeof(Camera), typeof(AudioListener));
             cam.tag = "MainCamera";
             Obj("Fade1", typeof(GUITexture));

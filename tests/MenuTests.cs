@@ -13,7 +13,8 @@ namespace Tests
             {
                 game.Run("frames 100", "gui Play", "wait 20");
                 Assert.Equal("1 Level01", game.Run("level").Trim());
-                game.Run("gui Play unlocked maps", "gui City", "gui Map: 3", "wait 2");
+                Assert.Contains("\"Map: Suburbs 1\"", game.Run("screen"));
+                game.Run("key Escape", "wait 2", "gui Play unlocked maps", "gui City", "gui Map: 3", "wait 2");
                 Assert.Equal("15 Level15", game.Run("level").Trim());
                 Assert.Contains("\"Map: City 3\"", game.Run("screen"));
                 game.Run("wait 13");
@@ -38,7 +39,7 @@ namespace Tests
                 profile[0] = "Ana"; profile[1] = "12"; profile[2] = "2"; profile[3] = "12"; profile[4] = "12"; profile[5] = "1";
                 Directory.CreateDirectory(game.SavePath("PROFILE1"));
                 File.WriteAllLines(game.SavePath("PROFILE1/PROFILE.txt"), profile);
-                game.Run("frames 100", "gui Play", "wait 20", "gui Play unlocked maps", "gui City", "gui Map: 3", "wait 2");
+                game.Run("frames 100", "gui Play", "wait 20", "key Escape", "wait 2", "gui Play unlocked maps", "gui City", "gui Map: 3", "wait 2");
                 Assert.Equal("1 Level01", game.Run("level").Trim());
                 Assert.Contains("tex=img_cadeado", game.Run("screen"));
                 game.Run("gui Map: 2", "wait 2");
