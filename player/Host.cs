@@ -73,7 +73,9 @@ namespace Player
 
         void Gui(string text)
         {
-            var c = GUI.Controls.LastOrDefault(x => x.Text == text || x.Tooltip == text || x.Texture == text);
+            // A control that takes clicks wins over a label with the same words (such as a tooltip drawn at the mouse).
+            var found = GUI.Controls.Where(x => x.Text == text || x.Tooltip == text || x.Texture == text).ToList();
+            var c = found.LastOrDefault(x => x.Kind != "Label" && x.Kind != "Texture" && x.Kind != "Box") ?? found.LastOrDefault();
             if (c == null) { output.WriteLine("gui: no control \"" + text + "\" on screen"); return; }
             Input.MoveMouse(c.Rect.x + c.Rect.width / 2, c.Rect.y + c.Rect.height / 2);
             Click(0);

@@ -842,11 +842,11 @@ string[] debugar2;
 debugar2 = debugar1.Split("\n"[0]);  
 
 tem_pro1 = 1;
-// Line 0 is the player name, which may keep a trailing '\r'. Line 4 is the fourth unlocked value
-// written by Save_perfil, and it becomes the slot's map number here. A file with fewer than 5
-// lines throws.
+// Line 0 is the player name, which may keep a trailing '\r'. Line 5 is the map played
+// (mapa_atual) written by Save_perfil, and it becomes the slot's map number here. A file with
+// fewer than 6 lines throws.
 pro1_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro1_mapa = (int) float.Parse(debugar2[4]);
+pro1_mapa = (int) float.Parse(debugar2[5]);
 }
 
 diretorio = (dir_base + "//PROFILE2//");
@@ -863,7 +863,7 @@ debugar2 = debugar1.Split("\n"[0]);
 
 tem_pro2 = 1;
 pro2_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro2_mapa = (int) float.Parse(debugar2[4]);
+pro2_mapa = (int) float.Parse(debugar2[5]);
 }
 
 diretorio = (dir_base + "//PROFILE3//");
@@ -878,7 +878,7 @@ debugar2 = debugar1.Split("\n"[0]);
 
 tem_pro3 = 1;
 pro3_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro3_mapa = (int) float.Parse(debugar2[4]);
+pro3_mapa = (int) float.Parse(debugar2[5]);
 }
 
 diretorio = (dir_base + "//PROFILE4//");
@@ -893,7 +893,7 @@ debugar2 = debugar1.Split("\n"[0]);
 
 tem_pro4 = 1;
 pro4_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro4_mapa = (int) float.Parse(debugar2[4]);
+pro4_mapa = (int) float.Parse(debugar2[5]);
 }
 
 diretorio = (dir_base + "//PROFILE5//");
@@ -908,7 +908,7 @@ debugar2 = debugar1.Split("\n"[0]);
 
 tem_pro5 = 1;
 pro5_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro5_mapa = (int) float.Parse(debugar2[4]);
+pro5_mapa = (int) float.Parse(debugar2[5]);
 }
 
 diretorio = (dir_base + "//PROFILE6//");
@@ -923,7 +923,7 @@ debugar2 = debugar1.Split("\n"[0]);
 
 tem_pro6 = 1;
 pro6_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro6_mapa = (int) float.Parse(debugar2[4]);
+pro6_mapa = (int) float.Parse(debugar2[5]);
 }
 
 diretorio = (dir_base + "//PROFILE7//");
@@ -938,7 +938,7 @@ debugar2 = debugar1.Split("\n"[0]);
 
 tem_pro7 = 1;
 pro7_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro7_mapa = (int) float.Parse(debugar2[4]);
+pro7_mapa = (int) float.Parse(debugar2[5]);
 }
 
 diretorio = (dir_base + "//PROFILE8//");
@@ -953,7 +953,7 @@ debugar2 = debugar1.Split("\n"[0]);
 
 tem_pro8 = 1;
 pro8_nome = debugar2[0]; // privada dada pelo txt = nome_jogador
-pro8_mapa = (int) float.Parse(debugar2[4]);
+pro8_mapa = (int) float.Parse(debugar2[5]);
 }
 
 

@@ -1185,23 +1185,40 @@ public class BStart : MonoBehaviour
         if (questao == 1)
         {
             // Only the quit question (6) is asked here; the answer yes runs the exit sequence.
+            // 3 empty name, 4 no free slot, 7 profile in use and 13 taken name only inform; 5 (delete
+            // profile) and 6 (quit) act on yes.
+            string[] perguntas = { strings.q03, strings.q04, strings.q05, strings.q06, strings.q07 };
             GUI.skin = Skin3;
-            GUI.Label(new Rect(xx + 40, yy + 80, 520, 200), strings.q06);
+            GUI.Label(new Rect(xx + 40, yy + 80, 520, 200), questao_num == 13 ? strings.q13 : perguntas[questao_num - 3]);
             if (Botao(new Rect(xx + 460, yy + 450, 48, 48), img_nao, strings.cancel)) questao = 0;
             if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_sim, strings.sim))
             {
                 questao = 0;
                 questao_resposta = 2;
+                if (questao_num == 5)
+                {
+                    dados_scri.Delete_profile(perfil_sel);
+                    perfil_sel = 0;
+                }
                 if (questao_num == 6) StartCoroutine(Sair_jogo_mesmo());
             }
         }
         else if (modo_menu == 1)
         {
             GUI.skin = Skin3;
-            if (Item(xx + 40, yy + 80, img_continue, strings.m104)) modo_menu = 0;
-            if (Item(xx + 40, yy + 140, img_unlock, strings.unlocked)) modo_menu = 3;
-            if (Item(xx + 40, yy + 200, img_help, strings.help)) modo_menu = 2;
-            if (Item(xx + 40, yy + 260, img_fechar, strings.exit)) Sair_jogo();
+            if (mais_opcoes == 1)
+            {
+                if (Item(xx + 40, yy + 55, img_options2, strings.m103)) Fecha_opcoes();
+                Opcoes(xx, yy + 110);
+                return;
+            }
+            if (Item(xx + 40, yy + 55, img_continue, strings.m104)) modo_menu = 0;
+            if (Item(xx + 40, yy + 105, img_novo, strings.m101)) Abre_perfis(7);
+            if (Item(xx + 40, yy + 155, img_profile, strings.hint_loadpro)) Abre_perfis(9);
+            if (Item(xx + 40, yy + 205, img_unlock, strings.unlocked)) modo_menu = 3;
+            if (Item(xx + 40, yy + 255, img_options, strings.m102)) mais_opcoes = 1;
+            if (Item(xx + 40, yy + 305, img_help, strings.help)) modo_menu = 2;
+            if (Item(xx + 40, yy + 355, img_fechar, strings.exit)) Sair_jogo();
         }
         else if (modo_menu == 2)
         {
@@ -1291,6 +1308,55 @@ public class BStart : MonoBehaviour
                 modo_menu = 0;
             }
         }
+        else if (modo_menu == 7)
+        {
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m701);
+            GUI.skin = Skin3;
+            GUI.Label(new Rect(xx + 40, yy + 100, 520, 40), strings.m702);
+            nome_input = GUI.TextField(new Rect(xx + 40, yy + 150, 400, 40), nome_input, 20);
+            if (Botao(new Rect(xx + 460, yy + 450, 48, 48), img_novo, strings.hint_start)) Novo_perfil();
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 1;
+        }
+        else if (modo_menu == 8)
+        {
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m801);
+            Opcoes(xx, yy + 60);
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back))
+            {
+                Fecha_opcoes();
+                Volta_menu();
+            }
+        }
+        else if (modo_menu == 9)
+        {
+            string[] nomes = { pro1_nome, pro2_nome, pro3_nome, pro4_nome, pro5_nome, pro6_nome, pro7_nome, pro8_nome };
+            int[] tem = { tem_pro1, tem_pro2, tem_pro3, tem_pro4, tem_pro5, tem_pro6, tem_pro7, tem_pro8 };
+            int[] mapas = { pro1_mapa, pro2_mapa, pro3_mapa, pro4_mapa, pro5_mapa, pro6_mapa, pro7_mapa, pro8_mapa };
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m901);
+            GUI.skin = Skin3;
+            for (var p = 1; p <= 8; p++)
+                if (tem[p - 1] == 1)
+                {
+                    if (Item(xx + 40, yy + 15 + p * 50, p == perfil_sel ? img_selpro : img_profile2, nomes[p - 1].TrimEnd() + " - " + strings.m601 + mapas[p - 1]))
+                        perfil_sel = p;
+                }
+            if (perfil_sel > 0 && Botao(new Rect(xx + 400, yy + 450, 48, 48), img_delete, strings.pro01))
+            {
+                // The profile being played can't be deleted.
+                questao_num = perfil_sel == perfil_numero && sem_perfil == 0 ? 7 : 5;
+                questao = 1;
+            }
+            if (perfil_sel > 0 && Botao(new Rect(xx + 460, yy + 450, 48, 48), img_load, strings.pro02))
+            {
+                dados_scri.perfil_numero = perfil_sel;
+                loading = 1;
+                dados_scri.StartCoroutine(dados_scri.Load_perfil(perfil_sel));
+            }
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 1;
+        }
         else if (modo_menu == 10)
         {
             Texture2D[] grupos = { img_grupo1, img_grupo2, img_grupo3, img_grupo4 };
@@ -1333,6 +1399,109 @@ public class BStart : MonoBehaviour
         GUI.Label(new Rect(xx + 160, yy + 70, 200, 370), acoes);
         GUI.Label(new Rect(xx + 360, yy + 70, 80, 370), teclas2);
         GUI.Label(new Rect(xx + 420, yy + 70, 160, 370), acoes2);
+    }
+    /// <summary>Opens the new-game (7) or profile (9) screen with the slots read again from disk.</summary>
+    void Abre_perfis(int modo)
+    {
+        dados_scri.Lista_perfis();
+        perfil_sel = 0;
+        nome_input = string.Empty;
+        modo_menu = modo;
+    }
+    /// <summary>
+    /// Makes a profile in the first free slot for the name typed and starts map 1 with it; the level
+    /// start saves it (Save_perfil). An empty name, a taken name or no free slot ask their question.
+    /// </summary>
+    void Novo_perfil()
+    {
+        int[] tem = { tem_pro1, tem_pro2, tem_pro3, tem_pro4, tem_pro5, tem_pro6, tem_pro7, tem_pro8 };
+        var livre = Array.IndexOf(tem, 0) + 1;
+        dados_scri.nome_teste = nome_input;
+        questao = 1;
+        if (nome_input.Trim() == string.Empty) questao_num = 3;
+        else if (dados_scri.Testa_nome_perfil() == 1) questao_num = 13;
+        else if (livre == 0) questao_num = 4;
+        else
+        {
+            questao = 0;
+            dados_scri.perfil_numero = livre;
+            dados_scri.nome_jogador = nome_input.Trim();
+            dados_scri.sem_perfil = 0;
+            dados_scri.mapa_liberado1 = dados_scri.mapa_liberado2 = dados_scri.mapa_liberado3 = dados_scri.mapa_liberado4 = 1;
+            dados_scri.pontos_total = 0;
+            dados_scri.finalizou = 0;
+            dados_scri.id = "0";
+            for (var g = 0; g < 4; g++)
+                for (var m = 1; m <= 12; m++)
+                    typeof(BDados).GetField("pontos_map" + (g * 20 + m)).SetValue(dados_scri, 0f);
+            grupo = 1;
+            Joga_mapa(1);
+        }
+    }
+    /// <summary>
+    /// The options panel. Values go straight into BDados; Seta_options applies them (it only turns
+    /// trees, effects and shadows off, so turning them on is done here), and Save_perfil keeps them.
+    /// </summary>
+    void Opcoes(int xx, int yy)
+    {
+        var d = dados_scri;
+        GUI.skin = Skin3;
+        GUI.changed = false;
+        d.modo_grafico = Mathf.RoundToInt(Barra(xx, yy, strings.m802, d.modo_grafico, 1, 3, strings.m803));
+        d.modo_vegetacao = Mathf.RoundToInt(Barra(xx, yy + 40, strings.m804, d.modo_vegetacao, 1, 3, strings.m805));
+        d.volume_musica = Barra(xx, yy + 80, strings.m806, d.volume_musica, 0, 1, string.Empty);
+        d.volume_geral = Barra(xx, yy + 120, strings.m807, d.volume_geral, 0, 1, string.Empty);
+        d.grid_alpha = Barra(xx, yy + 160, strings.m808, d.grid_alpha, 0, 1, string.Empty);
+        d.tremer_camera = Marca(xx + 40, yy + 200, strings.m809, d.tremer_camera);
+        d.auto_camera_on = Marca(xx + 300, yy + 200, strings.m810, d.auto_camera_on);
+        d.mostrar_quebras = Marca(xx + 40, yy + 235, strings.m811, d.mostrar_quebras);
+        d.usar_efeitos = Marca(xx + 300, yy + 235, strings.efeitos, d.usar_efeitos);
+        d.usar_sombra = Marca(xx + 40, yy + 270, strings.sombra, d.usar_sombra);
+        usa_hora = Marca(xx + 300, yy + 270, strings.m815, usa_hora);
+        if (usa_hora == 1) hora = Barra(xx, yy + 305, strings.horas, hora, 0, 23, string.Empty);
+        if (Botao(new Rect(xx + 40, yy + 345, 32, 32), d.stress_modo == 1 ? img_check01 : img_check00, strings.m2101d)) d.stress_modo = 1;
+        GUI.Label(new Rect(xx + 80, yy + 350, 200, 30), strings.m2101);
+        if (Botao(new Rect(xx + 300, yy + 345, 32, 32), d.stress_modo == 3 ? img_check01 : img_check00, strings.m2103d)) d.stress_modo = 3;
+        GUI.Label(new Rect(xx + 340, yy + 350, 200, 30), strings.m2103);
+        if (Botao(new Rect(xx + 520, yy + 340, 48, 48), img_reset, strings.hint_resetoptions))
+        {
+            d.modo_grafico = 3; d.modo_vegetacao = 3; d.volume_musica = 0.3f; d.volume_geral = 1; d.grid_alpha = 1;
+            d.tremer_camera = 1; d.auto_camera_on = 0; d.mostrar_quebras = 1; d.usar_efeitos = 1; d.usar_sombra = 1; d.stress_modo = 1;
+            usa_hora = 0;
+            GUI.changed = true;
+        }
+        if (!GUI.changed) return;
+        if (globais_scri) globais_scri.stress_modo = d.stress_modo;
+        if (d.modo_vegetacao > 1) Liga_arvores();
+        if (d.usar_efeitos == 1 && desligou_efeitos == 1) Liga_efeitos_camera();
+        if (d.usar_sombra == 1) Liga_sombra();
+        if (usa_hora == 1)
+        {
+            if (!sky_obj.active) Liga_skydome();
+            sky_scri.TIME = hora;
+        }
+        else if (sky_obj.active) Desliga_skydome();
+        d.StartCoroutine(d.Seta_options());
+    }
+    float Barra(int xx, int yy, string texto, float valor, float min, float max, string marcas)
+    {
+        GUI.Label(new Rect(xx + 40, yy, 200, 40), texto);
+        GUI.Label(new Rect(xx + 240, yy + 20, 320, 30), marcas);
+        return GUI.HorizontalSlider(new Rect(xx + 240, yy + 5, 300, 20), valor, min, max);
+    }
+    int Marca(int x, int y, string texto, int valor)
+    {
+        var clicou = Botao(new Rect(x, y, 250, 32), null, texto);
+        GUI.DrawTexture(new Rect(x, y, 32, 32), valor == 1 ? img_check01 : img_check00);
+        GUI.Label(new Rect(x + 40, y + 5, 210, 30), texto);
+        if (!clicou) return valor;
+        GUI.changed = true;
+        return 1 - valor;
+    }
+    void Fecha_opcoes()
+    {
+        mais_opcoes = 0;
+        dados_scri.Save_perfil(0);
     }
     void Volta_menu()
     {

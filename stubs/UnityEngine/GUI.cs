@@ -219,14 +219,14 @@ namespace UnityEngine
             else if (e.type == EventType.MouseUp && hot == ("Button", Screen(r)))
             {
                 hot = null; e.Use();
-                if (Over(r)) { changed = true; return true; }
+                if (Over(r)) return true;
             }
             return false;
         }
 
-        public static bool Toggle(Rect r, bool value, string t) => DoButton(r, C(t)) ? !value : value;
-        public static bool Toggle(Rect r, bool value, Texture t) => DoButton(r, C(t)) ? !value : value;
-        public static bool Toggle(Rect r, bool value, GUIContent c) => DoButton(r, c) ? !value : value;
+        public static bool Toggle(Rect r, bool value, string t) => Toggle(r, value, C(t));
+        public static bool Toggle(Rect r, bool value, Texture t) => Toggle(r, value, C(t));
+        public static bool Toggle(Rect r, bool value, GUIContent c) { if (!DoButton(r, c)) return value; changed = true; return !value; }
         public static bool Toggle(Rect r, bool value, string t, GUIStyle s) => Toggle(r, value, t);
 
         public static float HorizontalSlider(Rect r, float value, float left, float right) => Slider(r, value, left, right);
