@@ -960,13 +960,13 @@ public class BStart : MonoBehaviour
                     achou = 0;
                     ha = 0;
                     nome_sel = string.Empty;
-                    // The scan goes backwards to the last backslash to keep only the file name.
-                    // Without one, the full string is used.
+                    // The scan goes backwards to the last backslash (or slash, as the runtime may
+                    // give) to keep only the file name. Without one, the full string is used.
                     for (var x = 1; x < tam; x++)
                     {
                         conta = tam - x;
                         tmp = full.Substring(conta, 1);
-                        if (tmp == "\\")
+                        if (tmp == "\\" || tmp == "/")
                         {
                             achou = conta + 1;
                             nome_sel = full.Substring(achou, tam - achou);
@@ -1216,9 +1216,15 @@ public class BStart : MonoBehaviour
             if (Item(xx + 40, yy + 105, img_novo, strings.m101)) Abre_perfis(7);
             if (Item(xx + 40, yy + 155, img_profile, strings.hint_loadpro)) Abre_perfis(9);
             if (Item(xx + 40, yy + 205, img_unlock, strings.unlocked)) modo_menu = 3;
-            if (Item(xx + 40, yy + 255, img_options, strings.m102)) mais_opcoes = 1;
-            if (Item(xx + 40, yy + 305, img_help, strings.help)) modo_menu = 2;
-            if (Item(xx + 40, yy + 355, img_fechar, strings.exit)) Sair_jogo();
+            if (Item(xx + 40, yy + 255, img_criar, strings.m105)) Cria_mapa();
+            if (Item(xx + 40, yy + 305, img_custom, strings.m106))
+            {
+                Lista_diretorio();
+                modo_menu = 5;
+            }
+            if (Item(xx + 40, yy + 355, img_options, strings.m102)) mais_opcoes = 1;
+            if (Item(xx + 40, yy + 405, img_help, strings.help)) modo_menu = 2;
+            if (Item(xx + 40, yy + 455, img_fechar, strings.exit)) Sair_jogo();
         }
         else if (modo_menu == 2)
         {
@@ -1307,6 +1313,21 @@ public class BStart : MonoBehaviour
                 desliga_path();
                 modo_menu = 0;
             }
+        }
+        else if (modo_menu == 5)
+        {
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m106);
+            GUI.skin = Skin3;
+            scrollPosition = GUI.BeginScrollView(new Rect(xx + 40, yy + 70, 520, 360), scrollPosition, new Rect(0, 0, 500, arquivos_total * 40));
+            for (var a = 0; a < arquivos_total; a++)
+                if (GUI.Button(new Rect(0, a * 40, 500, 36), arquivos[a]))
+                {
+                    file_sel = arquivos[a];
+                    Load_custom();
+                }
+            GUI.EndScrollView();
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 1;
         }
         else if (modo_menu == 7)
         {
@@ -1502,6 +1523,15 @@ public class BStart : MonoBehaviour
     {
         mais_opcoes = 0;
         dados_scri.Save_perfil(0);
+    }
+    /// <summary>Opens the map editor on a new map (scene 49 with no custom map to load).</summary>
+    void Cria_mapa()
+    {
+        if (UnityEngine.Application.loadedLevel != 49)
+            dados_scri.mapa_antes_editor = UnityEngine.Application.loadedLevel;
+        dados_scri.load_custom = 0;
+        loading = 1;
+        UnityEngine.Application.LoadLevel("Terreno01");
     }
     void Volta_menu()
     {
