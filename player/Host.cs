@@ -11,6 +11,8 @@ namespace Player
     {
         /// <summary>The records server for BWeb (--scores URL).</summary>
         public static string ScoresUrl;
+        /// <summary>The Steam stand-in's workshop folder (--workshop DIR).</summary>
+        public static string WorkshopDir;
         readonly TextWriter output;
         public bool Stopped => UnityEngine.Engine.QuitRequested || Scenes.Unbuilt != null;
 

@@ -13,6 +13,7 @@ namespace Player
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--scores" && i + 1 < args.Length) Host.ScoresUrl = args[++i];
+                else if (args[i] == "--workshop" && i + 1 < args.Length) Host.WorkshopDir = args[++i];
                 else file = args[i];
             }
             TextReader input = file == null ? Console.In : new StreamReader(file);

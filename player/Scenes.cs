@@ -41,6 +41,13 @@ namespace Player
         /// <summary>The game's data object; its levels open through BStart's start branch (iniciar_jogo).</summary>
         public static void Dados() => Obj("Dados", typeof(BDados)).GetComponent<BDados>().iniciar_jogo = 1;
 
+        /// <summary>The Steam stand-in, its workshop in the folder the player was given (--workshop DIR).</summary>
+        public static void Steam()
+        {
+            var steam = Obj("1_Steam", typeof(Steamworks)).GetComponent<Steamworks>();
+            if (Host.WorkshopDir != null) steam.pasta_workshop = Host.WorkshopDir;
+        }
+
         /// <summary>The text object: the ten language tables, English first.</summary>
         public static GameObject Texts(GameObject go)
         {
@@ -68,7 +75,7 @@ namespace Player
             set.reso_num = new int[10];
             set.res_x = new int[10];
             set.res_y = new int[10];
-            Obj("1_Steam", typeof(Steamworks));
+            Steam();
             return "Menu";
         }
     }

@@ -1327,7 +1327,65 @@ public class BStart : MonoBehaviour
                     Load_custom();
                 }
             GUI.EndScrollView();
+            if (steam_ativo && Botao(new Rect(xx + 400, yy + 450, 48, 48), img_steam_download, "Workshop"))
+            {
+                StartCoroutine(Steam_lista_mapas());
+                modo_menu = 15;
+            }
+            if (steam_ativo && Botao(new Rect(xx + 460, yy + 450, 48, 48), img_steam_upload, "Upload"))
+            {
+                numero_selecionado = -1;
+                publish_result = string.Empty;
+                modo_menu = 17;
+            }
             if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 1;
+        }
+        else if (modo_menu == 15)
+        {
+            // The workshop list: 50 maps a page, each brought into the custom-map folder.
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), "Workshop");
+            GUI.skin = Skin3;
+            steam_pagina_total = 1 + (total_mapas_geral - 1) / 50;
+            scrollPosition = GUI.BeginScrollView(new Rect(xx + 40, yy + 70, 520, 330), scrollPosition, new Rect(0, 0, 500, total_mapas_listados * 30));
+            for (var i = 1; i <= total_mapas_listados; i++)
+                GUI.Label(new Rect(0, (i - 1) * 30, 500, 30), lista_mapas_steam[i]);
+            GUI.EndScrollView();
+            GUI.Label(new Rect(xx + 40, yy + 410, 300, 30), (steam_pagina + 1) + " / " + Mathf.Max(1, steam_pagina_total) + "   " + download_atual + " / " + download_total);
+            if (steam_pagina > 0 && Botao(new Rect(xx + 340, yy + 450, 48, 48), img_page_menos, "-"))
+            {
+                steam_pagina--;
+                StartCoroutine(Zera_lista_Steam());
+            }
+            if (steam_pagina + 1 < steam_pagina_total && Botao(new Rect(xx + 400, yy + 450, 48, 48), img_page_mais, "+"))
+            {
+                steam_pagina++;
+                StartCoroutine(Zera_lista_Steam());
+            }
+            if (Botao(new Rect(xx + 460, yy + 450, 48, 48), img_refresh, "Refresh")) StartCoroutine(Zera_lista_Steam());
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back))
+            {
+                Lista_diretorio();
+                modo_menu = 5;
+            }
+        }
+        else if (modo_menu == 17)
+        {
+            // Publishing a custom map: choose it, give it a title and a description.
+            GUI.skin = Skin4;
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), "Upload");
+            GUI.skin = Skin3;
+            for (var a = 0; a < arquivos_total && a < 6; a++)
+                if (Item(xx + 40, yy + 60 + a * 40, a == numero_selecionado ? img_check01 : img_check00, arquivos[a]))
+                {
+                    numero_selecionado = a;
+                    download_filename = arquivos[a];
+                }
+            mapa_titulo = GUI.TextField(new Rect(xx + 40, yy + 310, 520, 30), mapa_titulo, 60);
+            mapa_descricao = GUI.TextField(new Rect(xx + 40, yy + 350, 520, 60), mapa_descricao, 200);
+            GUI.Label(new Rect(xx + 40, yy + 415, 400, 30), publish_result);
+            if (numero_selecionado >= 0 && Botao(new Rect(xx + 460, yy + 450, 48, 48), img_steam_upload, "Upload")) StartCoroutine(Steam_upload());
+            if (Botao(new Rect(xx + 520, yy + 450, 48, 48), img_voltar, strings.hint_back)) modo_menu = 5;
         }
         else if (modo_menu == 7)
         {
