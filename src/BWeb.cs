@@ -368,7 +368,7 @@ public class BWeb : MonoBehaviour {
 				
 				//define o maximo de registro
 				if(numero_registros > 0){
-					pagina_max = 1 + (numero_registros / 15);
+					pagina_max = 1 + ((numero_registros - 1) / 15);
 					if(pagina_max < 1){pagina_max=1;}
 				}else{pagina_max = 1;}
 				globais_scri.pagina_max = pagina_max;

@@ -117,7 +117,9 @@ namespace UnityEngine
                 catch (Exception e) { err = e.Message; }
             });
         }
-        public bool isDone => task.IsCompleted;
+        /// <summary>While the GET is pending, each look lets one frame's real length pass, so the answer
+        /// comes after as many frames as it takes in real time (the host runs frames faster).</summary>
+        public bool isDone => task.Wait((int)(Time.FrameLength * 1000));
         public string error { get { task.Wait(); return err; } }
         public byte[] bytes { get { task.Wait(); return data; } }
         public string text { get { task.Wait(); return Encoding.UTF8.GetString(data); } }
