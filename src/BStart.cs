@@ -1212,7 +1212,12 @@ public class BStart : MonoBehaviour
                 Opcoes(xx, yy + 110);
                 return;
             }
-            if (Item(xx + 40, yy + 55, img_continue, strings.m104)) modo_menu = 0;
+            if (Item(xx + 40, yy + 55, img_continue, strings.m104))
+            {
+                // The fly-over that runs behind the menu stops, as after the map summary.
+                desliga_path();
+                modo_menu = 0;
+            }
             if (Item(xx + 40, yy + 105, img_novo, strings.m101)) Abre_perfis(7);
             if (Item(xx + 40, yy + 155, img_profile, strings.hint_loadpro)) Abre_perfis(9);
             if (Item(xx + 40, yy + 205, img_unlock, strings.unlocked)) modo_menu = 3;
