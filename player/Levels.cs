@@ -26,19 +26,19 @@ namespace Player
         /// (1..12, 21..32, 41..52, 61..72: the numbers BGlobais.Ganha_pontos, the unlocks and BDados's scores use).</summary>
         public static int MapNumber(int index) => (index - 1) / 12 * 20 + (index - 1) % 12 + 1;
 
-        /// <summary>Scenes 1..48: the level layout.</summary>
-        static string Level(int index)
+        /// <summary>Scenes 1..48: the level layout (without its ground for the custom-map scene, which has its own).</summary>
+        static string Level(int index, bool ground = true)
         {
             // BDados first: its Start runs first, so a level started directly has "1_Dados" before the
             // other Starts look for it (a second BDados destroys itself when 1_Dados came from scene 0).
             Dados();
-            Obj("1_Steam", typeof(Steamworks));
+            Steam();
             LevelInfo(index);
             LevelController();
             LevelMenu();
             LevelCursor();
             LevelCamera();
-            LevelGround();
+            if (ground) LevelGround();
             LevelPaths();
             Obj("1_Salvador", typeof(BFile));
             Obj("Fade1", typeof(GUITexture));
@@ -102,7 +102,12 @@ namespace Player
                     Prefabs(g, Visual, kind + len);
             foreach (var len in new[] { 8, 16, 24, 32 }) Prefabs(g, Visual, "steel" + len + "x");
             Prefabs(g, Visual, "junta_steel1", "junta_dupla", "trilho32", "concreto8", "cabo1", "pedra1", "pedra2", "quebra1");
-            Prefabs(g, Blank, "vento_fx", "terremoto_fx", "efeito_agua", "efeito_explode", "efeito_onda", "efeito_quebra",
+            // The quake's sound object (BTerremoto): its own fading sound and the pulse sound som2_obj.
+            g.terremoto_fx = Prefab("terremoto_fx", typeof(BTerremoto), typeof(AudioSource));
+            var pulse = UnityEngine.Engine.NewPrefab("som2_obj", g.terremoto_fx.transform);
+            pulse.AddComponent<AudioSource>();
+            g.terremoto_fx.GetComponent<BTerremoto>().som2_obj = pulse;
+            Prefabs(g, Blank, "vento_fx", "efeito_agua", "efeito_explode", "efeito_onda", "efeito_quebra",
                     "efeito_cacos01", "efeito_cacos02");
             // Vehicles: blank for now (their BCar2/BVagao prefabs belong to the vehicles issue).
             for (int i = 1; i <= 12; i++) Prefabs(g, Blank, "carro" + i);
@@ -171,6 +176,8 @@ namespace Player
 
             // The vehicles' clearance box above the deck between the planes (pieces inside it are refused).
             Volume("AreaC", new Vector3(0, Deck + 16, Width / 2f), new Vector3(2 * Edge + 32, 28, Width - 8)).AddComponent<BAreac>();
+            // The ghost preview of the bar being drawn (BFalso), after AreaC so it reads BAreac's vehicle box.
+            Obj("Falso", typeof(BFalso));
         }
 
         /// <summary>Camera (BCamera, SuperShoot) looking at the gap, its Observer body, focus and limits.</summary>
@@ -187,6 +194,7 @@ namespace Player
             cam.transform.LookAt(focus);
             cam.camera.farClipPlane = 4000;
             var bc = cam.GetComponent<BCamera>();
+            bc.modo_camera = 1;     // the free camera (F1-F4 set it too)
             bc.mask_tudo = -1;
             bc.mask_x = (1 << LayerRope) | (1 << LayerBars) | (1 << LayerDecks) | (1 << LayerAnchors) | (1 << LayerSubAnchors);
 
@@ -214,7 +222,7 @@ namespace Player
 
         static readonly Vector3[] Trees = { new Vector3(-160, 30, 80), new Vector3(-120, 30, 110), new Vector3(130, 30, 90), new Vector3(170, 30, 120) };
 
-        /// <summary>Terrain with the river gap, water, the banks' fixed anchors, trees and a house.</summary>
+        /// <summary>Terrain with the river gap, water, the banks' fixed anchors, trees, a house, a balloon and a windmill.</summary>
         static void LevelGround()
         {
             var terrain = Obj("Terrain", typeof(Terrain), typeof(TerrainCollider));
@@ -252,6 +260,18 @@ namespace Player
             var house = Obj("Casa", typeof(BoxCollider), typeof(MeshFilter), typeof(MeshRenderer), typeof(BApaga));
             house.transform.position = new Vector3(-140, Deck - 2, -40);
             house.transform.localScale = new Vector3(24, 16, 20);
+
+            // A balloon over the right bank (hidden in wind, swaying slowly) and a windmill on the left
+            // bank whose blades turn faster with wind.
+            var balao = Obj("Balao", typeof(Animation), typeof(BBalao), typeof(BAnima));
+            balao.transform.position = new Vector3(150, 120, 160);
+            balao.animation.clip = new AnimationClip { name = "balao_move" };
+            balao.GetComponent<BBalao>().visual = Child(balao, "visual");
+            var moinho = Obj("Moinho", typeof(MeshFilter), typeof(MeshRenderer), typeof(BGira));
+            moinho.transform.position = new Vector3(-180, Deck - 2, 140);
+            var gira = moinho.GetComponent<BGira>();
+            gira.peca_girar = Child(moinho, "pas");
+            gira.modo_eixo = 2;
         }
 
         /// <summary>A fixed anchor on each plane at (x, y), each the other's mirror.</summary>
@@ -307,6 +327,15 @@ namespace Player
             if (parent) p.transform.parent = parent.transform;
             p.transform.position = pos;
             return p;
+        }
+
+        /// <summary>A model child of a scene object, at its origin.</summary>
+        static GameObject Child(GameObject parent, string name)
+        {
+            var c = Obj(name, typeof(MeshFilter), typeof(MeshRenderer));
+            c.transform.parent = parent.transform;
+            c.transform.localPosition = Vector3.zero;
+            return c;
         }
 
         /// <summary>A trigger box with a renderer (water, goal and clearance areas).</summary>

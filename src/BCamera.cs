@@ -719,8 +719,7 @@ public class BCamera : MonoBehaviour
 				observer.transform.rotation = camerav.transform.rotation;
 			}
 			// When there is no CameraV, a view is built from the road margins: centred between
-			// them, 128 units back, and raised by 128 plus the margins' x difference. This offset
-			// is negative when the left margin has the smaller x.
+			// them, 128 units back, and raised by 128 plus the span between them.
 			if (!camerav)
 			{
 				Vector3 margem_esq = info_scri.margem_esquerda;
@@ -730,7 +729,7 @@ public class BCamera : MonoBehaviour
 				posicao.z = observer.transform.position.z - 128f;
 				observer.transform.position = posicao;
 				posicao = observer.transform.position;
-				posicao.y = observer.transform.position.y + (margem_esq.x - margem_dir.x);
+				posicao.y = observer.transform.position.y + (margem_dir.x - margem_esq.x);
 				observer.transform.position = posicao;
 				posicao = observer.transform.position;
 				posicao.y = observer.transform.position.y + 128f;
@@ -1101,31 +1100,31 @@ public class BCamera : MonoBehaviour
 				{
 					multiplicador = (int)multiplicador_rapido;
 				}
+				// Rotation is multiplied by 1/timeScale so turning feels the same at any game speed.
+				// Paused (timeScale 0) the camera does not turn, as the pan below does not move.
+				float escala_tempo = Time.timeScale <= 0f ? 0f : 1f / Time.timeScale;
 				if (Input.GetKey(KeyCode.UpArrow))
 				{
 					angulos = transform.eulerAngles;
-					// Rotation is multiplied by 1/timeScale so turning feels the same at any game
-					// speed. When timeScale is zero this produces an infinite or NaN angle,
-					// because this path has no guard.
-					angulos.x = transform.eulerAngles.x - forca_angulo_cima * multiplicador * Time.deltaTime * (1f / Time.timeScale);
+					angulos.x = transform.eulerAngles.x - forca_angulo_cima * multiplicador * Time.deltaTime * escala_tempo;
 					transform.eulerAngles = angulos;
 				}
 				if (Input.GetKey(KeyCode.DownArrow))
 				{
 					angulos = transform.eulerAngles;
-					angulos.x = transform.eulerAngles.x + forca_angulo_cima * multiplicador * Time.deltaTime * (1f / Time.timeScale);
+					angulos.x = transform.eulerAngles.x + forca_angulo_cima * multiplicador * Time.deltaTime * escala_tempo;
 					transform.eulerAngles = angulos;
 				}
 				if (Input.GetKey(KeyCode.LeftArrow))
 				{
 					angulos = transform.eulerAngles;
-					angulos.y = transform.eulerAngles.y - forca_angulo_cima * multiplicador * Time.deltaTime * (1f / Time.timeScale);
+					angulos.y = transform.eulerAngles.y - forca_angulo_cima * multiplicador * Time.deltaTime * escala_tempo;
 					transform.eulerAngles = angulos;
 				}
 				if (Input.GetKey(KeyCode.RightArrow))
 				{
 					angulos = transform.eulerAngles;
-					angulos.y = transform.eulerAngles.y + forca_angulo_cima * multiplicador * Time.deltaTime * (1f / Time.timeScale);
+					angulos.y = transform.eulerAngles.y + forca_angulo_cima * multiplicador * Time.deltaTime * escala_tempo;
 					transform.eulerAngles = angulos;
 				}
 				if (usa_menu == 0 && pontos == 0)
@@ -1133,10 +1132,10 @@ public class BCamera : MonoBehaviour
 					if (Input.GetMouseButton(1) && !Input.GetKey(KeyCode.LeftControl) && !Input.GetKey(KeyCode.RightControl))
 					{
 						angulos = transform.eulerAngles;
-						angulos.x = transform.eulerAngles.x - Input.GetAxis("Mouse Y") * forca_angulo_cima_mouse * Time.deltaTime * (1f / Time.timeScale);
+						angulos.x = transform.eulerAngles.x - Input.GetAxis("Mouse Y") * forca_angulo_cima_mouse * Time.deltaTime * escala_tempo;
 						transform.eulerAngles = angulos;
 						angulos = transform.eulerAngles;
-						angulos.y = transform.eulerAngles.y + Input.GetAxis("Mouse X") * forca_angulo_lado_mouse * Time.deltaTime * (1f / Time.timeScale);
+						angulos.y = transform.eulerAngles.y + Input.GetAxis("Mouse X") * forca_angulo_lado_mouse * Time.deltaTime * escala_tempo;
 						transform.eulerAngles = angulos;
 						foco_clic = 0;
 						if (icone != 6)
@@ -1166,25 +1165,25 @@ public class BCamera : MonoBehaviour
 					if (Input.GetKey("w"))
 					{
 						angulos = transform.eulerAngles;
-						angulos.x = transform.eulerAngles.x - forca_angulo_cima * Time.deltaTime * (1f / Time.timeScale);
+						angulos.x = transform.eulerAngles.x - forca_angulo_cima * Time.deltaTime * escala_tempo;
 						transform.eulerAngles = angulos;
 					}
 					if (Input.GetKey("s"))
 					{
 						angulos = transform.eulerAngles;
-						angulos.x = transform.eulerAngles.x + forca_angulo_cima * Time.deltaTime * (1f / Time.timeScale);
+						angulos.x = transform.eulerAngles.x + forca_angulo_cima * Time.deltaTime * escala_tempo;
 						transform.eulerAngles = angulos;
 					}
 					if (Input.GetKey("a"))
 					{
 						angulos = transform.eulerAngles;
-						angulos.y = transform.eulerAngles.y - forca_angulo_cima * Time.deltaTime * (1f / Time.timeScale);
+						angulos.y = transform.eulerAngles.y - forca_angulo_cima * Time.deltaTime * escala_tempo;
 						transform.eulerAngles = angulos;
 					}
 					if (Input.GetKey("d"))
 					{
 						angulos = transform.eulerAngles;
-						angulos.y = transform.eulerAngles.y + forca_angulo_cima * Time.deltaTime * (1f / Time.timeScale);
+						angulos.y = transform.eulerAngles.y + forca_angulo_cima * Time.deltaTime * escala_tempo;
 						transform.eulerAngles = angulos;
 					}
 				}
@@ -1471,12 +1470,11 @@ public class BCamera : MonoBehaviour
 		}
 		if (mostra_seta == 3)
 		{
-			GUI.DrawTexture(new Rect(Input.mousePosition.x - 32f, Screen.height - 32, 64f, 32f), seta_cima);
+			GUI.DrawTexture(new Rect(Input.mousePosition.x - 32f, Screen.height - 32, 64f, 32f), seta_baixo);
 		}
 		if (mostra_seta == 4)
 		{
-			// The top-edge arrow reuses seta_cima. GUI y runs downward, so y 0 is the top of the
-			// screen.
+			// GUI y runs downward, so y 0 is the top of the screen.
 			GUI.DrawTexture(new Rect(Input.mousePosition.x - 32f, 0f, 64f, 32f), seta_cima);
 		}
 		// Menu mode hides action icons. It is checked again after the selection overrides, so

@@ -654,7 +654,7 @@ public class BCursor : MonoBehaviour
 									var out_hit			= new RaycastHit();										// GRID - Maior que csg_grid(2)
 									if(Physics.Linecast(at2, cam_obj.transform.position, out out_hit))
 									 if( out_hit.transform.gameObject.name != "Observer" 
-									  && out_hit.transform.gameObject.name != "Areac" 
+									  && out_hit.transform.gameObject.name != "AreaC" 
 									  && out_hit.transform.gameObject.name != "Area1" 
 									  && out_hit.transform.gameObject.name != "Area2") return;
 								}
@@ -749,7 +749,7 @@ public class BCursor : MonoBehaviour
 									peca_scri											= (BPeca)grid_obj1.GetComponent(typeof(BPeca));
 									peca_scri.conecta1									= conector1;
 									peca_scri.tipo_material								= tipo_material;	// 7 - concreto
-									peca_scri.tamanho_cria								= altura_chao;
+									peca_scri.tamanho_cria								= tamanho_pilar;
 									peca_scri.especie									= 1;
 									peca_scri.pilar_ancora 								= ponto1_obj;
 									
@@ -769,7 +769,7 @@ public class BCursor : MonoBehaviour
 										peca_m_scri										= (BPeca)grid_obj2.GetComponent(typeof(BPeca));
 										peca_m_scri.conecta1							= m_conector1;
 										peca_m_scri.tipo_material						= tipo_material;	// 7 - concreto
-										peca_m_scri.tamanho_cria						= altura_chao;
+										peca_m_scri.tamanho_cria						= tamanho_pilar;
 										peca_m_scri.especie								= 1;
 										peca_scri.meu_mirror							= grid_obj2;				// mirror bidirecional
 										peca_m_scri.meu_mirror							= grid_obj1;
@@ -1332,6 +1332,7 @@ public class BCursor : MonoBehaviour
 														
 														if(nao_pode == 0)	// + checagem ancora/barra em cima do caminho - 27
 														{
+															if(mirror == 1 && !(m_ponto2_obj && m_ponto1_obj)) { Debug.LogError("ancora SEM MIRROR .... barra erro"); globais_scri.mensagem = 99; pontos = 0; return; }	// 11.5 - sem mirror nao cria
 															var reset_mat						= 0;
 															if(tipo_material > 40 && tipo_material < 50)
 															{
@@ -1378,14 +1379,13 @@ public class BCursor : MonoBehaviour
 															
 															// 11.7.5
 															if(mirror == 1)
-															if(m_ponto2_obj && m_ponto1_obj)
 															{
 																cube_mirror	 						= GameObject.CreatePrimitive(PrimitiveType.Cube);
 																cube_mirror.transform.position	  	= colisor.transform.position;
 																cube_mirror.transform.position		= new Vector3(cube_mirror.transform.position.x, cube_mirror.transform.position.y, (	m_ponto2_obj.transform.position.z + 
 																										m_ponto1_obj.transform.position.z)/2);
 																Undo_add(cube_mirror);
-															} else	{ Debug.LogError("ancora SEM MIRROR .... barra erro"); globais_scri.mensagem = 99; pontos = 0; return; }	// 11.5 - sem mirror nao cria
+															}
 															
 															if(tipo_material == 3) { colisor.gameObject.name = "Corda";
 																							peca_scri.tamanho_cria = colisor.transform.localScale.z; 
@@ -1562,9 +1562,9 @@ public class BCursor : MonoBehaviour
 															// colisor.z; the budget is checked against tamanho.
 															if(tipo_material == 4 || cria_deck_auto == 1 || reset_mat != 0) 
 															{
+																cria_deck_auto	= 0;
 																if(tamanho*conversao_metro <= metros_deck_livre) 
 																{ Debug.Log("CRIEI DECK AUTO  - AKI");
-																	cria_deck_auto	= 0;
 													
 																	deck	= GameObject.CreatePrimitive(PrimitiveType.Cube);
 																	Undo_add(deck);

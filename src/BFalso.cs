@@ -334,8 +334,8 @@ public class BFalso : MonoBehaviour
                             GameObject.Destroy(visual_talo2.gameObject);
                             GameObject.Destroy(visual_deck.gameObject);
                             // Any tipo_material with no case here leaves visual destroyed, and the
-                            // naming just after this block then fails on it. Examples are 4, or an
-                            // esp code above 43.
+                            // naming just after this block then fails on it, for example an esp
+                            // code above 43. A deck (4) previews as steel with its road.
                             if (tipo_material == 1)
                             {
                                 visual = (GameObject)Instantiate(wood8, transform.position, transform.rotation);
@@ -347,7 +347,7 @@ public class BFalso : MonoBehaviour
                                 visual_deck = (GameObject)Instantiate(roadw8, transform.position, transform.rotation);
                                 
                             }
-                            if (tipo_material == 2)
+                            if (tipo_material == 2 || tipo_material == 4)
                             {
                                 visual = (GameObject)Instantiate(steel8, transform.position, transform.rotation);
                                 visual_mirror = (GameObject)Instantiate(steel8, transform.position, transform.rotation);
@@ -420,7 +420,7 @@ public class BFalso : MonoBehaviour
                                 visual_deck = (GameObject)Instantiate(roadw16, transform.position, transform.rotation);
                                 
                             }
-                            if (tipo_material == 2)
+                            if (tipo_material == 2 || tipo_material == 4)
                             {
                                 visual = (GameObject)Instantiate(steel16, transform.position, transform.rotation);
                                 visual_mirror = (GameObject)Instantiate(steel16, transform.position, transform.rotation);
@@ -488,7 +488,7 @@ public class BFalso : MonoBehaviour
                                 visual_deck = (GameObject)Instantiate(roadw24, transform.position, transform.rotation);
                                 
                             }
-                            if (tipo_material == 2)
+                            if (tipo_material == 2 || tipo_material == 4)
                             {
                                 visual = (GameObject)Instantiate(steel24, transform.position, transform.rotation);
                                 visual_mirror = (GameObject)Instantiate(steel24, transform.position, transform.rotation);
@@ -559,7 +559,7 @@ public class BFalso : MonoBehaviour
                                 visual_deck = (GameObject)Instantiate(roadw32, transform.position, transform.rotation);
                                 
                             }
-                            if (tipo_material == 2)
+                            if (tipo_material == 2 || tipo_material == 4)
                             {
                                 visual = (GameObject)Instantiate(steel32, transform.position, transform.rotation);
                                 visual_mirror = (GameObject)Instantiate(steel32, transform.position, transform.rotation);
@@ -680,8 +680,7 @@ public class BFalso : MonoBehaviour
 					    }
 					    if (visual.collider)
                         {
-                            // This reads the BoxCollider on this object, not the one on visual.
-                            BoxCollider c = (BoxCollider)GetComponent(typeof(BoxCollider));
+                            BoxCollider c = (BoxCollider)visual.GetComponent(typeof(BoxCollider));
 						    if (c)
 						    {
 							    c.size = new Vector3(c.size.x, c.size.y, tamanho_usado - (tamanho_menos * 2)); 

@@ -2571,10 +2571,8 @@ public partial class BGlobais : MonoBehaviour {
                     GUI.DrawTexture(new Rect(g_htmp, g_htmp2, g_w, g_h), img_mat2);
                 if (tipo_material == 3)
                     GUI.DrawTexture(new Rect(g_htmp, g_htmp2, g_w, g_h), img_mat3);
-                // Material 4 shows the wood icon on this button, while decks 41 to 43 show the
-                // deck icon.
                 if (tipo_material == 4)
-                    GUI.DrawTexture(new Rect(g_htmp, g_htmp2, g_w, g_h), img_mat1);
+                    GUI.DrawTexture(new Rect(g_htmp, g_htmp2, g_w, g_h), img_mat4);
                 if (tipo_material == 5)
                     GUI.DrawTexture(new Rect(g_htmp, g_htmp2, g_w, g_h), img_mat5);
                 if (tipo_material == 6)

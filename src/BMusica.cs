@@ -165,11 +165,11 @@ public class BMusica : MonoBehaviour {
 					   
 					   
 					 // Mirror the option flag ligado into para_musica. A value of 1 means the
-					 // music should fade out and pause.
+					 // music should fade out and pause. On quit (saindo) it stays 1, as BStart set it.
 					 if(ligado == 1 && para_musica == 0)
 						   para_musica = 1;
 						 
-					 if(ligado == 0 && para_musica == 1)
+					 if(ligado == 0 && para_musica == 1 && !(globais_scri && globais_scri.saindo == 1))
 						   para_musica = 0;
 					 
 		

@@ -121,10 +121,11 @@ namespace UnityEngine
         public float detailObjectDistance = 80, treeDistance = 2000, basemapDistance = 1000, heightmapPixelError = 5, treeBillboardDistance = 50, detailObjectDensity = 1;
         public bool castShadows;
         public static Terrain activeTerrain => GameObject.FindObjectOfType(typeof(Terrain)) as Terrain;
+        /// <summary>The height under a world point, relative to the terrain's position (as the engine gives it).</summary>
         public float SampleHeight(Vector3 w)
         {
             var p = w - transform.position;
-            return terrainData.GetInterpolatedHeight(p.x / terrainData.size.x, p.z / terrainData.size.z) + transform.position.y;
+            return terrainData.GetInterpolatedHeight(p.x / terrainData.size.x, p.z / terrainData.size.z);
         }
         public void Flush() { }
         public void AddTreeInstance(TreeInstance t) { var l = terrainData.treeInstances.ToList(); l.Add(t); terrainData.treeInstances = l.ToArray(); }
