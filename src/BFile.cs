@@ -338,9 +338,8 @@ public class BFile : MonoBehaviour
 	ancoras = GameObject.FindGameObjectsWithTag("Ancora");
 	foreach (GameObject obj in ancoras) {
 		ancora_scri = (BAncora)obj.GetComponent(typeof(BAncora));
-		// Fixed anchors are kept, but the file also lists them, so they come back as a second copy
-		// alongside the one kept.
-		if (ancora_scri.fixo == 0) Destroy(obj.gameObject);
+		// The player's fixed anchors (criada 1) are in the file too, so they go with the rest.
+		if (ancora_scri.fixo == 0 || ancora_scri.criada == 1) Destroy(obj.gameObject);
 	}
 
 	GameObject[] pecas = null;
@@ -356,7 +355,7 @@ public class BFile : MonoBehaviour
 	string file_text = objReader.ReadToEnd();
 	objReader.Close();
 	// Splitting on '\n' alone leaves a trailing '\r' on each line when the file uses CRLF endings,
-	// which is why the non-OSX branches below drop the last character of every name read back.
+	// which is why the non-OSX branches below drop a trailing '\r' from every name read back.
 	string[] tokens = file_text.Split("\n"[0]);
 
 	//cria as pecas a partir do GRAVADO
@@ -426,15 +425,13 @@ public class BFile : MonoBehaviour
 					//salvar nome original da ancora
 					frag_nome = ancoras_obj.gameObject.name;
 					frag_tamanho = frag_nome.Length;
-					// On OSX the name is kept whole. Elsewhere the last character is dropped, on
-					// the assumption that it is the '\r' left by the split. For example, "A12\r"
-					// of length 4 gives "A12". A name with no trailing '\r' would lose a real
-					// character.
+					// On OSX the name is kept whole. Elsewhere a trailing '\r' left by the split is
+					// dropped. For example, "A12\r" of length 4 gives "A12".
 					if (Application.platform == RuntimePlatform.OSXPlayer) {
 					    frag_tamanho = frag_nome.Length;
 					    frag_nome = ancoras_obj.gameObject.name;
 					} else {
-					    frag_tamanho--;
+					    if (frag_nome.EndsWith("\r")) frag_tamanho--;
 					    frag_nome = frag_nome.Substring(0, frag_tamanho);
 					}
 					ancora_scri.nome_save = frag_nome;
@@ -541,7 +538,7 @@ public class BFile : MonoBehaviour
 				    frag_tamanho = frag_nome.Length;
 				    frag_nome = pecas_obj.gameObject.name;
 				} else {
-				    frag_tamanho--;
+				    if (frag_nome.EndsWith("\r")) frag_tamanho--;
 				    frag_nome = frag_nome.Substring(0, frag_tamanho);
 				}
 				peca_scri.nome_save = frag_nome;
@@ -587,10 +584,9 @@ public virtual IEnumerator Reconecta_pecas ()
 		if (Application.platform == RuntimePlatform.OSXPlayer) {
 		    aux = ancora_scri.nome_mirror;
 		} else {
-		    // The same trailing-character trim as in Load_map, applied to every stored link name.
-		    // An empty name would make the Substring length -1 and throw.
+		    // The same trailing '\r' trim as in Load_map, applied to every stored link name.
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 
@@ -604,7 +600,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		    aux = ancora_scri.nome_talo;
 		} else {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 
@@ -628,7 +624,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		    aux = peca_scri.nome_mirror;
 		} else {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 
@@ -643,7 +639,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		    aux = peca_scri.nome_conecta1;
 		} else {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 
@@ -659,7 +655,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		    aux = peca_scri.nome_conecta2;
 		} else {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 
@@ -675,7 +671,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		    aux = peca_scri.nome_conecta3;
 		} else {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 
@@ -691,7 +687,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		    aux = peca_scri.nome_conecta4;
 		} else {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 
@@ -711,7 +707,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		aux = peca_scri.nome_x1;
 		if (Application.platform != RuntimePlatform.OSXPlayer) {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 		objeto = GameObject.Find(aux);
@@ -722,7 +718,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		aux = peca_scri.nome_x2;
 		if (Application.platform != RuntimePlatform.OSXPlayer) {
 		    frag_tamanho = aux.Length;
-		    frag_tamanho--;
+		    if (aux.EndsWith("\r")) frag_tamanho--;
 			aux = aux.Substring(0, frag_tamanho);
 		}
 

@@ -7,7 +7,7 @@ namespace Tests
     public class BuildTests
     {
         /// <summary>Level 1's build HUD; wood is the material.</summary>
-        static Game Hud()
+        internal static Game Hud()
         {
             var game = new Game();
             game.Run("frames 100", "gui Play", "wait 20", "key Escape", "wait 2", "gui Continue", "wait 1");
@@ -15,7 +15,7 @@ namespace Tests
         }
 
         /// <summary>Clicks on the grid: the cursor snaps a point toward zero, so each aim is inside the cell.</summary>
-        static void Click(Game game, params string[] points)
+        internal static void Click(Game game, params string[] points)
         {
             foreach (var p in points) game.Run("world " + p, "frames 2", "click");
             game.Run("wait 1");

@@ -6,7 +6,7 @@ namespace Tests
     public class ProfileTests
     {
         /// <summary>From the main menu, a new game with that name.</summary>
-        static void NewGame(Game game, string name)
+        internal static void NewGame(Game game, string name)
         {
             game.Run("gui New game", "mouse 400 295", "click", "type " + name, "gui Start game", "wait 3");
         }
