@@ -80,6 +80,7 @@ namespace Player
             var c = found.LastOrDefault(x => x.Kind != "Label" && x.Kind != "Texture" && x.Kind != "Box") ?? found.LastOrDefault();
             if (c == null) { output.WriteLine("gui: no control \"" + text + "\" on screen"); return; }
             Input.MoveMouse(c.Rect.x + c.Rect.width / 2, c.Rect.y + c.Rect.height / 2);
+            Frames(1);   // the mouse rests over the control for a frame before it clicks, as a hand does
             Click(0);
         }
 

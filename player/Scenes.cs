@@ -18,6 +18,7 @@ namespace Player
             {
                 case 0: return Launcher();
                 case int n when n >= 1 && n <= 48: return Level(n);
+                case 49: return Editor();
                 default: Unbuilt = index; return "";
             }
         }

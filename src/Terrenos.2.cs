@@ -456,10 +456,13 @@ public partial class Terrenos : MonoBehaviour
                                                 // bloqueia se for em cima da area da pista
                                                 terreno_arvores.AddTreeInstance(auxArv);
                                             // The index grows by one per tree while the button is
-                                            // held and is only reset on mouse up, so aux_arvores
-                                            // must hold every tree placed in one stroke.
-                                            aux_arvores[arvores_indice] = auxArv;
-                                            arvores_indice = arvores_indice + 1;
+                                            // held and is only reset on mouse up; aux_arvores keeps
+                                            // the first 200 trees of a stroke for undo.
+                                            if (arvores_indice < aux_arvores.Length)
+                                            {
+                                                aux_arvores[arvores_indice] = auxArv;
+                                                arvores_indice = arvores_indice + 1;
+                                            }
                                             Debug.Log("Tree pos x: " + arv_x + " y: " + arv_y);
                                         }
                                         Debug.Log("QUANTAS ARVORES: " + quantas_arvores);
@@ -548,8 +551,8 @@ public partial class Terrenos : MonoBehaviour
                                                 if (h <= tamx) aux_ele = step * (h / tamx);
                                                 if (h == tamx) aux_ele = step;
                                                 if (h > tamx) aux_ele = step * (1 - (h - tamx) / tamx);
-                                                if (w <= tamx) aux_ele = aux_ele + step * (w / tamx);
-                                                if (w == tamx) aux_ele = step;
+                                                if (w < tamx) aux_ele = aux_ele + step * (w / tamx);
+                                                if (w == tamx) aux_ele = aux_ele + step;
                                                 if (w > tamx) aux_ele = aux_ele + step * (1 - (w - tamx) / tamx);
                                                 if (w == tamx && h == tamx) aux_ele = step * 2;
                                                 aux_ele = aux_ele / 2;

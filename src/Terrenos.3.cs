@@ -85,11 +85,8 @@ public partial class Terrenos : MonoBehaviour
 			pos.x = x_dir;
 			grupo_dir.transform.position = pos;
 		}
-		// The original y values are stored before the areas are moved, because they are parked at
-		// -2000 at the end of this method.
-		obj_area1_y = obj_area1.transform.position.y;
-		obj_area1b_y = obj_area1b.transform.position.y;
-		obj_area2_y = obj_area2.transform.position.y;
+		// The goal areas' own heights are recorded once, in Start: they are parked at -2000 at the
+		// end of this method and when the editor is entered, so here they may already be parked.
 		obj_areac_y = areac.transform.position.y;
 		var y_areac = 0f;
 		y_areac = altura_pista * 600 + 13;
@@ -138,9 +135,9 @@ public partial class Terrenos : MonoBehaviour
 		// Each texel gets a one-hot weight on layer mat_num-1, which assumes eight terrain layers.
 		// A mat_num outside 1–8 leaves the weights as they were read.
 		alpha_maps = data.GetAlphamaps(0, 0, (int)(textura_sizex), (int)(textura_sizey));
-		for (n = 0; n < terreno_x - 2; n++)
+		for (n = 0; n < textura_sizey; n++)
 		{
-			for (nn = 0; nn < terreno_y - 2; nn++)
+			for (nn = 0; nn < textura_sizex; nn++)
 			{
 				if (mat_num == 1)
 				{
@@ -375,8 +372,8 @@ public partial class Terrenos : MonoBehaviour
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(info_obj.GetComponent("BInfo"), "vao_ponte", tamanho_ponte / 6.4f);
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(info_obj.GetComponent("BInfo"), "altura_pista", anc1.transform.position.y);
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(info_obj.GetComponent("BInfo"), "altura_agua", agua_obj.transform.position.y);
-		Boo.Lang.Runtime.RuntimeServices.SetProperty(info_obj.GetComponent("BInfo"), "margem_direita", anc1.transform.position);
-		Boo.Lang.Runtime.RuntimeServices.SetProperty(info_obj.GetComponent("BInfo"), "margem_esquerda", anc3.transform.position);
+		Boo.Lang.Runtime.RuntimeServices.SetProperty(info_obj.GetComponent("BInfo"), "margem_direita", anc3.transform.position);
+		Boo.Lang.Runtime.RuntimeServices.SetProperty(info_obj.GetComponent("BInfo"), "margem_esquerda", anc1.transform.position);
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(globais.GetComponent("BGlobais"), "vao_ponte", tamanho_ponte / 6.4f);
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(globais.GetComponent("BGlobais"), "altura_deck", anc1.transform.position.y);
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(cursor_real.GetComponent("BCursor"), "altura_deck", anc1.transform.position.y);

@@ -314,6 +314,9 @@ public partial class Terrenos : MonoBehaviour
             aux_ang = float.Parse(aux_read);
             aux_read = streamReader.ReadLine();
             aux_tipo = (int)float.Parse(aux_read);
+            // An unknown type code (such as the 0 Save writes for an unmatched name) leaves
+            // obj_atual null, so the record is skipped below.
+            obj_atual = null;
             if (aux_tipo == 1)
             {
                 obj_atual = (GameObject)Instantiate(obj01, aux_pos, Quaternion.identity);
@@ -572,20 +575,20 @@ public partial class Terrenos : MonoBehaviour
             }
             // The name is zero-padded below 10 to give "Obj01" … "Obj09", then "Obj10" and up, and
             // "Obj201" and so on for the larger codes.
-            if (aux_tipo < 10)
-            {
-                obj_atual.gameObject.name = "Obj0" + aux_tipo;
-            }
-            else
-            {
-                obj_atual.gameObject.name = "Obj" + aux_tipo;
-            }
-            var rotacao = obj_atual.transform.eulerAngles;
-            // Only yaw is restored; the prefab's own x and z rotation are kept.
-            rotacao.y = aux_ang;
-            obj_atual.transform.eulerAngles = rotacao;
             if (obj_atual)
             {
+                if (aux_tipo < 10)
+                {
+                    obj_atual.gameObject.name = "Obj0" + aux_tipo;
+                }
+                else
+                {
+                    obj_atual.gameObject.name = "Obj" + aux_tipo;
+                }
+                var rotacao = obj_atual.transform.eulerAngles;
+                // Only yaw is restored; the prefab's own x and z rotation are kept.
+                rotacao.y = aux_ang;
+                obj_atual.transform.eulerAngles = rotacao;
                 // Layer 13 and the "Objeto" tag together mark the prop as map content. The tag is
                 // what the next load uses to remove it.
                 obj_atual.layer = 13;
@@ -636,11 +639,9 @@ public partial class Terrenos : MonoBehaviour
         // finished.
         terrain.Flush();
         streamReader.Close();
-        // The goal-area heights are recorded before the editing branch below moves them to -2000,
-        // so the real positions can be restored later.
-        obj_area1_y = obj_area1.transform.position.y;
-        obj_area1b_y = obj_area1b.transform.position.y;
-        obj_area2_y = obj_area2.transform.position.y;
+        // The goal-area heights were recorded once in Start, as the editing branch below and the
+        // editor parks them at -2000; only areac, raised to the loaded deck height above, is
+        // recorded again.
         obj_areac_y = areac.transform.position.y;
         Seta_info_geral();
         salvando = 0;

@@ -59,8 +59,8 @@ public partial class Terrenos : MonoBehaviour
                     deu_certo = 0;
                     st_direto = string.Empty;
 
-                    // Scans backward for the last backslash. With no backslash, the full name is
-                    // kept below.
+                    // Scans backward for the last backslash. With no backslash (a runtime whose
+                    // FileInfo gives a path with '/'), the file's own name is kept below.
                     for (t1 = 1; t1 < tam; t1++)
                     {
                         i0 = tam - t1;
@@ -77,7 +77,7 @@ public partial class Terrenos : MonoBehaviour
                         }
                     }
                     if (st_direto == string.Empty)
-                        st_direto = f.ToString();
+                        st_direto = f.Name;
 
                     // arquivos has a fixed size, and this writes past its end if there are more
                     // matching files than slots.
@@ -344,8 +344,8 @@ public partial class Terrenos : MonoBehaviour
                 menu_obj.GetComponent<BStart>().ondas[tudo] = globais.GetComponent<BGlobais>().ondas[tudo];
             }
 
-            globais.GetComponent<BGlobais>().Recalc_budget();
-            globais.GetComponent<BGlobais>().Atualiza_estatisticas_delay();
+            globais.GetComponent<BGlobais>().StartCoroutine(globais.GetComponent<BGlobais>().Recalc_budget());
+            globais.GetComponent<BGlobais>().StartCoroutine(globais.GetComponent<BGlobais>().Atualiza_estatisticas_delay());
 
         }
 
@@ -534,9 +534,9 @@ public partial class Terrenos : MonoBehaviour
                 pp = new Vector3();
                 uu = new Vector3();
 
-                // The loop is bounded by the current arvores_colocadas, not by the count saved in
-                // u1_arvores_colocadas, and reads at most the 200 slots of u1_arvores.
-                for (toras_uis = 0; toras_uis < arvores_colocadas; toras_uis++)
+                // The loop is bounded by the count saved with this undo entry, u1_arvores_colocadas,
+                // and reads at most the 200 slots of u1_arvores.
+                for (toras_uis = 0; toras_uis < u1_arvores_colocadas; toras_uis++)
                 {
                     itree = u1_arvores[toras_uis];
                     // An empty slot in the saved tree list has x equal to 0 and ends the undo
@@ -546,7 +546,6 @@ public partial class Terrenos : MonoBehaviour
                         Debug.Log("Quebrei undo arvores ...... ");
                         break;
                     }
-                    toras_pais = 0;
                     achou_arvore = 0;
 
                     for (inds_pais = 0; inds_pais < inds_data; inds_pais++)
@@ -566,20 +565,19 @@ public partial class Terrenos : MonoBehaviour
 
                         kk = Vector3.Distance(uu, pp);
 
-                        // Trees match when their horizontal distance is at most 0.03 and they
-                        // share a prototype; the heights are equalized above so that only x and z
-                        // count.
-                        if ((kk <= 0.030f) && (itree.prototypeIndex == otree.prototypeIndex))
+                        // A tree matches only the terrain's own copy of it: the same x and z
+                        // (the heights are equalized above) and the same prototype. A looser
+                        // distance would also take the stroke's neighbours and older trees.
+                        if ((kk == 0) && (itree.prototypeIndex == otree.prototypeIndex))
                         {
                             // Each earlier removal in this pass shifts later entries of v down by
                             // one, so the index into v is the index in treeInstances minus the
-                            // trees already removed. Example: matches at 4 and 7 remove v[4], then
-                            // v[6].
+                            // trees already removed in the whole pass (the copies lie in placing
+                            // order). Example: matches at 4 and 7 remove v[4], then v[6].
                             inds_final = inds_pais - toras_pais;
                             v.RemoveAt(inds_final);
                             toras_pais++;
                             Debug.Log("UNDO == REMOVENDO i: " + inds_pais + " ind_final: " + inds_final + " removidas: " + toras_pais);
-                            inds_data--;
                         }
                     }
                 }

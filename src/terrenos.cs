@@ -956,6 +956,11 @@ public partial class Terrenos : MonoBehaviour
 		camera_editor = GameObject.Find("TCamera");
 		// Uses the idioma just read from BDados, so this call must stay after that block.
 		StartCoroutine_Auto(Define_textos(idioma));
+		// The goal areas' real heights, read once before anything parks them at -2000, so that
+		// Joga_mapa can put them back.
+		obj_area1_y = obj_area1.transform.position.y;
+		obj_area1b_y = obj_area1b.transform.position.y;
+		obj_area2_y = obj_area2.transform.position.y;
 		if (load_custom == 1)
 		{
 			file_sel = load_custom_name;
