@@ -109,9 +109,21 @@ namespace Player
             g.terremoto_fx.GetComponent<BTerremoto>().som2_obj = pulse;
             Prefabs(g, Blank, "vento_fx", "efeito_agua", "efeito_explode", "efeito_onda", "efeito_quebra",
                     "efeito_cacos01", "efeito_cacos02");
-            // Vehicles: blank for now (their BCar2/BVagao prefabs belong to the vehicles issue).
-            for (int i = 1; i <= 12; i++) Prefabs(g, Blank, "carro" + i);
-            Prefabs(g, Blank, "truck1", "truck2", "truck3", "bus1", "bus2", "tank1", "tank2", "train1", "ship1");
+            // Vehicles (BCar2), sizes in units of 0.156 m; the train pulls wagons (BVagao). No spawner uses the buses.
+            for (int i = 1; i <= 12; i++) Prefabs(g, n => Vehicle(n, new Vector3(12, 9, 28)), "carro" + i);
+            Prefabs(g, n => Vehicle(n, new Vector3(16, 20, 40)), "truck1", "truck2", "truck3");
+            Prefabs(g, n => Vehicle(n, new Vector3(20, 14, 40)), "tank1", "tank2");
+            Prefabs(g, Blank, "bus1", "bus2");
+            var train = Vehicle("train1", new Vector3(16, 20, 36)).GetComponent<BCar2>();
+            train.trem = 1;
+            train.junta_tras = Coupling(train.gameObject, -19);
+            train.vagao1_modelo = Prefab("vagao1_modelo", typeof(BVagao), typeof(Rigidbody), typeof(BoxCollider));
+            train.vagao1_modelo.layer = 10;      // the vehicles' layer (BCar2 sets it on its own)
+            Body(train.vagao1_modelo, new Vector3(16, 20, 50));
+            train.vagao1_modelo.GetComponent<BVagao>().junta_tras = Coupling(train.vagao1_modelo, -27.5f);
+            g.train1 = train.gameObject;
+            g.ship1 = Vehicle("ship1", new Vector3(30, 24, 100), false);
+            g.ship1.GetComponent<BCar2>().barco = 1;
             g.ondas = new int[10];
             g.menu_atual = 1;   // the base menu state the HUD returns to (Esc from it leaves for the main menu)
             g.lista_nomes = new string[50];
@@ -163,7 +175,11 @@ namespace Player
             c.redo4 = new GameObject[300]; c.redo5 = new GameObject[300];
             c.layer_cursor = 1 << LayerGrid;      // the mouse ray hits the grid only
             c.mask_0 = 1 << 0;                    // solid scenery (terrain, rocks) a bar may not cross
-            c.selecao_obj = Prefab("selecao_obj"); // the selection box belongs to a later issue
+            // The box-selection volume (scaled to the drag): a trigger with a kinematic body, so the
+            // pieces, which have none while building, get its trigger messages.
+            c.selecao_obj = Prefab("selecao_obj", typeof(BoxCollider), typeof(Rigidbody));
+            c.selecao_obj.collider.isTrigger = true;
+            c.selecao_obj.rigidbody.isKinematic = true;
             // LookAt helper for a bar being drawn (BCursor makes Angulador2, the mirror's, itself).
             Obj("Angulador").transform.position = new Vector3(0, Deck, Front);
 
@@ -346,6 +362,42 @@ namespace Player
             b.transform.localScale = scale;
             b.collider.isTrigger = true;
             return b;
+        }
+
+        /// <summary>A vehicle prefab as BCar2 reads it: its body with the engine sound, the painted model
+        /// lataria_carro, the car camera's point pos_camera_obj (BCamera's car camera always takes it),
+        /// and, but for a ship, the WheelColliders roda1 (front) and roda2 (rear) it drives on.</summary>
+        static GameObject Vehicle(string name, Vector3 size, bool wheels = true)
+        {
+            var v = Prefab(name, typeof(BCar2), typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource));
+            Body(v, size);
+            var car = v.GetComponent<BCar2>();
+            car.lataria_carro = Part(v, "lataria_carro", Vector3.zero, typeof(MeshFilter), typeof(MeshRenderer));
+            car.pos_camera_obj = Part(v, "pos_camera_obj", new Vector3(0, size.y + 2, size.z / 4));
+            if (!wheels) return v;
+            car.roda1 = Part(v, "roda1", new Vector3(0, 1, size.z / 3), typeof(WheelCollider));
+            car.roda2 = Part(v, "roda2", new Vector3(0, 1, -size.z / 3), typeof(WheelCollider));
+            return v;
+        }
+
+        /// <summary>A vehicle's solid box with its pivot at the bottom, as path mode keeps the pivot 0.5 over the ground.</summary>
+        static void Body(GameObject v, Vector3 size)
+        {
+            var box = v.GetComponent<BoxCollider>();
+            box.size = size;
+            box.center = new Vector3(0, size.y / 2, 0);
+        }
+
+        /// <summary>The coupling junta_tras at the rear (z) of a train or wagon: a body the next wagon hinges to.</summary>
+        static GameObject Coupling(GameObject v, float z) => Part(v, "junta_tras", new Vector3(0, 3, z), typeof(Rigidbody), typeof(MeshFilter), typeof(MeshRenderer));
+
+        /// <summary>A child part of a prefab at a local position.</summary>
+        static GameObject Part(GameObject parent, string name, Vector3 pos, params Type[] components)
+        {
+            var p = UnityEngine.Engine.NewPrefab(name, parent.transform);
+            foreach (var t in components) p.AddComponent(t);
+            p.transform.localPosition = pos;
+            return p;
         }
 
         /// <summary>A blank prefab named after its field.</summary>

@@ -212,7 +212,10 @@ public class BAncora : MonoBehaviour
 				}
 			}
 		}
-		meu_collider.center = new Vector3(0, 0, 0);
+		// A duplicate has no sphere collider left (its original swapped it in Start).
+		if (meu_collider != null){
+			meu_collider.center = new Vector3(0, 0, 0);
+		}
 		Vector3 s5 = transform.localScale;
 		s5.x = escala_editor;
 		transform.localScale = s5;
@@ -832,6 +835,9 @@ public class BAncora : MonoBehaviour
 		string ss = string.Empty;
 		if (s_parent == "Selecao" && em_selecao == 0){
 			em_selecao = 1;
+			if (cursor_obj != null){
+				cursor_scri.objetos_selecionados = cursor_scri.objetos_selecionados + 1;
+			}
 		}
 		// ANCORAS FIXAS RECOLOCAM REF DA PECA ANTES DE ATIVAR PONTE
 		if (criada == 1 && fixo == 1){

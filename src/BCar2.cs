@@ -340,13 +340,13 @@ public class BCar2 : MonoBehaviour
 				// waits for it.
 				if (globais_scri.metros_pistao == 0) pistao_pronto = 1;// força pronto se o pistao tiver metros 0
 			}
-			// Only vagao1 to vagao5 are destroyed here.
 			if (ligado == 0){ // fase de remover
 				if (vagao1) Destroy(vagao1); // apaga vagões
 				if (vagao2) Destroy(vagao2);
 				if (vagao3) Destroy(vagao3);
 				if (vagao4) Destroy(vagao4);
 				if (vagao5) Destroy(vagao5);
+				if (vagao6) Destroy(vagao6);
                 if (trem == 1){ // usado apenas quando tiver mostrando trilhos de trem
                     Debug.Log("TREM PASSOU - desliga trilhos"); // DEBUG trem
                     globais_scri.Desliga_trilhos(); // desliga os trilhos
@@ -849,8 +849,7 @@ public class BCar2 : MonoBehaviour
                     roda2_wheel.motorTorque = 0;
                 }
                 // Failure is reported only when the car fell in while driving (state 2). It is
-                // then stopped in state 3. The dive sound on Som1 restarts on every step while
-                // agua stays 1.
+                // then stopped in state 3.
                 if (agua == 1){ // colisao na agua
                     if (ligado == 2 && globais){
                         globais_scri.falhou = 1;
@@ -858,7 +857,7 @@ public class BCar2 : MonoBehaviour
                     }
                     ligado = 3;
                     som1 = GameObject.Find("Som1"); // mergulho som1
-                    if (som1 != null){
+                    if (som1 != null && som_final == 0){ // toca uma vez, junto com o som de desliga
                         som1.audio.clip = som_mergulha;
                         som1.audio.loop = false;
                         som1.audio.Play();

@@ -580,6 +580,7 @@ public class BCursor : MonoBehaviour
 								}
 								else
 								{
+									sinal_seleciona			= 0;
 				 					objetos_selecionados	= 0; 
 				 					globais_scri.Zera_selecao();
 								}
@@ -1859,7 +1860,7 @@ public class BCursor : MonoBehaviour
 		// interface stops offering undo.
 		if(undo_acoes[0] == 0) { if(globais) globais_scri.tem_undo	= 0; Debug.Log("UNDO - nao faz sem acao"); return; }
 		
-		if(acao_atual != 3 && globais)		globais_scri.objetos_selecionados = 0;	// 21.7 - Cancela selecoes 
+		if(acao_atual != 3 && globais)	{	globais_scri.objetos_selecionados = 0;	objetos_selecionados = 0; }	// 21.7 - Cancela selecoes 
 		som									= 3;									// faz som undo
 		// Any bar being drawn is dropped first, so undo never leaves a half-placed piece tied to
 		// an object that is about to be hidden.
@@ -1976,7 +1977,7 @@ public class BCursor : MonoBehaviour
 		// An empty redo history clears the redo flag and exits without changing anything.
 		if(redo_acoes[0] == 0) { if(globais) globais_scri.tem_redo = 0; Debug.Log("REDO - nao faz sem acao"); return; }
 		
-		if(globais) globais_scri.objetos_selecionados = 0;	// 21.7 - Cancela selecoes 
+		if(globais) { globais_scri.objetos_selecionados = 0;	objetos_selecionados = 0; }	// 21.7 - Cancela selecoes 
 		som						= 3;										// faz som undo
 		pontos					= 0;
 		conector1				= null;

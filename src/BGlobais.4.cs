@@ -1171,6 +1171,7 @@ public partial class BGlobais : MonoBehaviour {
                         StartCoroutine(Zera_selecao_sinal());
                         if (cursor_obj)
                         {
+                            cursor_scri.objetos_selecionados = 0;
                             cursor_scri.Undo_next();
                             cursor_scri.acao_atual = 2;
                         }
@@ -1183,6 +1184,7 @@ public partial class BGlobais : MonoBehaviour {
                         StartCoroutine(Zera_selecao_sinal());
                         if (cursor_obj)
                         {
+                            cursor_scri.objetos_selecionados = 0;
                             cursor_scri.Undo_next();
                             cursor_scri.acao_atual = 2;
                         }
@@ -2744,8 +2746,7 @@ public partial class BGlobais : MonoBehaviour {
                 if (GUI.Button(new Rect(xx + 240, yy, 24, 24), ""))
                     m_carros = m_carros + 1;
                 GUI.DrawTexture(new Rect(xx + 240, yy, 24, 24), img_mais2);
-                // The minus hit area is 250 px wide, although its icon is 24 px.
-                if (GUI.Button(new Rect(xx + 240, yy + 24, 250, 24), ""))
+                if (GUI.Button(new Rect(xx + 240, yy + 24, 24, 24), ""))
                     m_carros = m_carros - 1;
 
                 // The clamp after both buttons keeps the count between 1 and 9, whichever button
@@ -2777,7 +2778,7 @@ public partial class BGlobais : MonoBehaviour {
                 if (GUI.Button(new Rect(xx + 240, yy, 24, 24), ""))
                     m_caminhoes = m_caminhoes + 1;
                 GUI.DrawTexture(new Rect(xx + 240, yy, 24, 24), img_mais2);
-                if (GUI.Button(new Rect(xx + 240, yy + 24, 250, 24), ""))
+                if (GUI.Button(new Rect(xx + 240, yy + 24, 24, 24), ""))
                     m_caminhoes = m_caminhoes - 1;
 
                 m_caminhoes = Mathf.Clamp(m_caminhoes, 1, 9);
@@ -2808,7 +2809,7 @@ public partial class BGlobais : MonoBehaviour {
                 if (GUI.Button(new Rect(xx + 240, yy, 24, 24), ""))
                     m_tanks = m_tanks + 1;
                 GUI.DrawTexture(new Rect(xx + 240, yy, 24, 24), img_mais2);
-                if (GUI.Button(new Rect(xx + 240, yy + 24, 250, 24), ""))
+                if (GUI.Button(new Rect(xx + 240, yy + 24, 24, 24), ""))
                     m_tanks = m_tanks - 1;
 
                 m_tanks = Mathf.Clamp(m_tanks, 1, 9);
@@ -2843,7 +2844,7 @@ public partial class BGlobais : MonoBehaviour {
                 if (GUI.Button(new Rect(xx + 240, yy, 24, 24), ""))
                     m_trens = m_trens + 1;
                 GUI.DrawTexture(new Rect(xx + 240, yy, 24, 24), img_mais2);
-                if (GUI.Button(new Rect(xx + 240, yy + 24, 250, 24), ""))
+                if (GUI.Button(new Rect(xx + 240, yy + 24, 24, 24), ""))
                     m_trens = m_trens - 1;
 
                 m_trens = Mathf.Clamp(m_trens, 1, 5);
@@ -2906,7 +2907,7 @@ public partial class BGlobais : MonoBehaviour {
                 if (GUI.Button(new Rect(xx + 240, yy, 24, 24), ""))
                     vento_nivel = vento_nivel + 1;
                 GUI.DrawTexture(new Rect(xx + 240, yy, 24, 24), img_mais2);
-                if (GUI.Button(new Rect(xx + 240, yy + 24, 250, 24), ""))
+                if (GUI.Button(new Rect(xx + 240, yy + 24, 24, 24), ""))
                     vento_nivel = vento_nivel - 1;
 
                 vento_nivel = Mathf.Clamp(vento_nivel, 1, 5);
@@ -2950,7 +2951,7 @@ public partial class BGlobais : MonoBehaviour {
                 if (GUI.Button(new Rect(xx + 240, yy, 24, 24), ""))
                     terremoto_nivel = terremoto_nivel + 1;
                 GUI.DrawTexture(new Rect(xx + 240, yy, 24, 24), img_mais2);
-                if (GUI.Button(new Rect(xx + 240, yy + 24, 250, 24), ""))
+                if (GUI.Button(new Rect(xx + 240, yy + 24, 24, 24), ""))
                     terremoto_nivel = terremoto_nivel - 1;
 
                 terremoto_nivel = Mathf.Clamp(terremoto_nivel, 1, 5);

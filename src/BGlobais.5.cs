@@ -146,8 +146,8 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			{
 				break;
 			}
-			// This is the integer overload of Random.Range, so the maximum is exclusive.
-			int aux_carro = UnityEngine.Mathf.RoundToInt(UnityEngine.Random.Range(1,12));
+			// This is the integer overload of Random.Range, so the maximum is exclusive: 1 to 12.
+			int aux_carro = UnityEngine.Mathf.RoundToInt(UnityEngine.Random.Range(1,13));
 			if (aux_carro == 1)
 			{
 				// Every vehicle is created at y = -1000. From there BCar2, run with ligado and

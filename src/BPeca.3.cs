@@ -1156,7 +1156,7 @@ public partial class BPeca : MonoBehaviour
 				{
 					audio.clip = som_bate4;
 				}
-				som_bate_total = globais_scri.som_bate_total;
+				globais_scri.som_bate_total = globais_scri.som_bate_total + 1;
 				som_tocando = 3;
 			}
 			if (som == 5)
@@ -1283,8 +1283,9 @@ public partial class BPeca : MonoBehaviour
 			sou_maior_stress = 0;
 			mostrando_stress = 1;
 			// Distance moved since last frame, divided by the time scale so slow motion does not
-			// shrink the reading. For example, 0.01 moved at time scale 0.5 counts as 0.02.
-			stress_movimento = Vector3.Distance(transform.position, posicao_anterior) * (1 / Time.timeScale);
+			// shrink the reading. For example, 0.01 moved at time scale 0.5 counts as 0.02. Paused
+			// (time scale 0) nothing moves.
+			stress_movimento = Time.timeScale > 0 ? Vector3.Distance(transform.position, posicao_anterior) * (1 / Time.timeScale) : 0;
 			posicao_anterior = transform.position;
 			if (em_fixo == 1 && especie == 1)
 			{

@@ -467,6 +467,8 @@ public partial class BPeca : MonoBehaviour {
 			// The waits give the other duplicated pieces time to take their "D" names before links
 			// are looked up by name.
 			yield return new WaitForSeconds(0.5f);
+			// A copy that landed in the vehicle area has removed itself in its Start.
+			if (!clone) yield break;
 			clone.gameObject.name = nome_original + "D";
 			yield return new WaitForSeconds(0.5f);
 			peca_scri = (BPeca)clone.GetComponent(typeof(BPeca));

@@ -69,9 +69,8 @@ public partial class BPeca : MonoBehaviour
 	
 	public void Desunifica_peca()
 	{	
-		// Unificada stays set to 1 here; only the active state and the selection move back to this
-		// piece.
-		unificada = 1;
+		// The active state and the selection move back to this piece.
+		unificada = 0;
 		gameObject.SetActiveRecursively(true);
 		em_selecao = 1;
 		// The other piece gets selection back only while it still exists and is still on layer 9.

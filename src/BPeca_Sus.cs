@@ -584,8 +584,9 @@ public void Checa_juntas() {
 			}
 		}
 
-		// Decks need all four connections. Losing any one of them removes the deck.
-		if(tipo_material==4){ // checa qnd pecas foram removidas
+		// Decks need all four connections. Losing any one of them removes the deck, once: a deck
+		// already removed above is left alone.
+		if(tipo_material==4 && gameObject.active){ // checa qnd pecas foram removidas
 		if(conecta1==null || conecta2==null || conecta3==null || conecta4==null  ){
 			Debug.Log("GM2 - DECK = PECA AUTO DELETE : "+gameObject.name); 
 			auto_delete=1;
