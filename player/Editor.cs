@@ -5,7 +5,6 @@
 // (grupo_esq, grupo_dir) carrying the fixed anchors anc1..anc4, the vehicle paths and goal areas.
 // Everything is built from what the scripts look up; missing art is a blank placeholder named
 // after its field.
-using System;
 using System.Linq;
 using UnityEngine;
 
@@ -67,27 +66,15 @@ namespace Player
         /// layer painted, eight layers and twelve tree kinds.</summary>
         static GameObject EditorGround()
         {
-            var terrain = Obj("Terrain", typeof(Terrain), typeof(TerrainCollider));
             var data = new TerrainData { name = "terrainData", heightmapResolution = MapRes, size = new Vector3(MapSize, MapHeight, MapSize) };
             data.alphamapResolution = MapAlphaRes;
             data.alphamapLayers = MapLayers;
             data.splatPrototypes = Enumerable.Range(1, MapLayers).Select(i => new SplatPrototype { texture = new Texture2D(64, 64) { name = "ground" + i } }).ToArray();
             data.treePrototypes = Enumerable.Range(1, MapTrees).Select(i => new TreePrototype { prefab = Visual("tree" + i) }).ToArray();
-            var h = new float[MapRes, MapRes];
-            float bank = MapDeck / MapHeight;
-            for (int j = 0; j < MapRes; j++)
-                for (int i = 0; i < MapRes; i++)
-                {
-                    float x = Math.Abs(i * MapSize / (MapRes - 1) - MapSize / 2);     // from the river's middle
-                    h[j, i] = x >= Edge ? bank : x <= Edge - 16 ? 0 : bank * (x - (Edge - 16)) / 16;
-                }
-            data.SetHeights(0, 0, h);
             var a = new float[MapAlphaRes, MapAlphaRes, MapLayers];
             for (int j = 0; j < MapAlphaRes; j++) for (int i = 0; i < MapAlphaRes; i++) a[j, i, 0] = 1;
             data.SetAlphamaps(0, 0, a);
-            terrain.GetComponent<Terrain>().terrainData = data;
-            terrain.GetComponent<TerrainCollider>().terrainData = data;
-            return terrain;
+            return Ground(data, MapDeck / MapHeight);
         }
 
         /// <summary>TCodigo: the editor (Terrenos) with its sound, the banks, water, areas, ghosts,
@@ -158,10 +145,7 @@ namespace Player
         {
             var group = new GameObject(name);
             group.transform.position = new Vector3(MapSize / 2 + side * Edge, MapDeck, MapFront);
-            front = FixedAnchor(new Vector3(group.transform.position.x, MapDeck, MapFront));
-            back = FixedAnchor(new Vector3(group.transform.position.x, MapDeck, MapFront + Width));
-            front.GetComponent<BAncora>().meu_mirror = back;
-            back.GetComponent<BAncora>().meu_mirror = front;
+            (front, back) = FixedAnchorPair(group.transform.position);
             foreach (var go in new[] { front, back, GameObject.Find(path), GameObject.Find(area) })
                 go.transform.parent = group.transform;
             return group;

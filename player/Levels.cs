@@ -104,9 +104,7 @@ namespace Player
             Prefabs(g, Visual, "junta_steel1", "junta_dupla", "trilho32", "concreto8", "cabo1", "pedra1", "pedra2", "quebra1");
             // The quake's sound object (BTerremoto): its own fading sound and the pulse sound som2_obj.
             g.terremoto_fx = Prefab("terremoto_fx", typeof(BTerremoto), typeof(AudioSource));
-            var pulse = UnityEngine.Engine.NewPrefab("som2_obj", g.terremoto_fx.transform);
-            pulse.AddComponent<AudioSource>();
-            g.terremoto_fx.GetComponent<BTerremoto>().som2_obj = pulse;
+            g.terremoto_fx.GetComponent<BTerremoto>().som2_obj = Part(g.terremoto_fx, "som2_obj", Vector3.zero, typeof(AudioSource));
             Prefabs(g, Blank, "vento_fx", "efeito_agua", "efeito_explode", "efeito_onda", "efeito_quebra",
                     "efeito_cacos01", "efeito_cacos02");
             // Vehicles (BCar2), sizes in units of 0.156 m; the train pulls wagons (BVagao). No spawner uses the buses.
@@ -241,20 +239,9 @@ namespace Player
         /// <summary>Terrain with the river gap, water, the banks' fixed anchors, trees, a house, a balloon and a windmill.</summary>
         static void LevelGround()
         {
-            var terrain = Obj("Terrain", typeof(Terrain), typeof(TerrainCollider));
-            terrain.transform.position = new Vector3(-512, 0, -512);
             var data = new TerrainData { name = "terrainData", heightmapResolution = 129, size = new Vector3(1024, 128, 1024) };
-            var h = new float[129, 129];
-            float bank = (Deck - 2) / data.size.y;                   // the banks' ground just under the road
-            for (int j = 0; j < 129; j++)
-                for (int i = 0; i < 129; i++)
-                {
-                    float x = Math.Abs(-512 + i * 8f);               // world x of the column
-                    h[j, i] = x >= Edge ? bank : x <= Edge - 16 ? 0 : bank * (x - (Edge - 16)) / 16;   // cliffs from 32 to 48
-                }
-            data.SetHeights(0, 0, h);
-            terrain.GetComponent<Terrain>().terrainData = data;
-            terrain.GetComponent<TerrainCollider>().terrainData = data;
+            var terrain = Ground(data, (Deck - 2) / data.size.y);    // the banks' ground just under the road
+            terrain.transform.position = new Vector3(-512, 0, -512);
 
             var agua = Volume("Agua", new Vector3(0, (Water - 20) / 2, 0), new Vector3(2 * Edge, Water + 20, 1000));
             agua.layer = LayerWater;
@@ -264,7 +251,7 @@ namespace Player
             // (at the gap's edge and 32 back) and one on the cliff face below the deck.
             foreach (var side in new[] { -1, 1 })
                 foreach (var p in new[] { new Vector2(Edge, Deck), new Vector2(Edge + 32, Deck), new Vector2(Edge - 8, Deck - 16) })
-                    FixedAnchorPair(side * p.x, p.y);
+                    FixedAnchorPair(new Vector3(side * p.x, p.y, Front));
 
             foreach (var t in Trees)
             {
@@ -290,13 +277,32 @@ namespace Player
             gira.modo_eixo = 2;
         }
 
-        /// <summary>A fixed anchor on each plane at (x, y), each the other's mirror.</summary>
-        static void FixedAnchorPair(float x, float y)
+        /// <summary>A terrain over its data whose heights are the banks' (height bank) either side of a gap
+        /// centred on the terrain, with cliffs from Edge - 16 to Edge.</summary>
+        static GameObject Ground(TerrainData data, float bank)
         {
-            var front = FixedAnchor(new Vector3(x, y, Front));
-            var back = FixedAnchor(new Vector3(x, y, Front + Width));
-            front.GetComponent<BAncora>().meu_mirror = back;
-            back.GetComponent<BAncora>().meu_mirror = front;
+            int res = data.heightmapResolution;
+            var h = new float[res, res];
+            for (int j = 0; j < res; j++)
+                for (int i = 0; i < res; i++)
+                {
+                    float x = Math.Abs((i / (res - 1f) - 0.5f) * data.size.x);     // from the gap's middle
+                    h[j, i] = x >= Edge ? bank : x <= Edge - 16 ? 0 : bank * (x - (Edge - 16)) / 16;
+                }
+            data.SetHeights(0, 0, h);
+            var terrain = Obj("Terrain", typeof(Terrain), typeof(TerrainCollider));
+            terrain.GetComponent<Terrain>().terrainData = data;
+            terrain.GetComponent<TerrainCollider>().terrainData = data;
+            return terrain;
+        }
+
+        /// <summary>A fixed anchor on the front plane at a point and its mirror on the back plane.</summary>
+        static (GameObject front, GameObject back) FixedAnchorPair(Vector3 front)
+        {
+            var pair = (front: FixedAnchor(front), back: FixedAnchor(front + new Vector3(0, 0, Width)));
+            pair.front.GetComponent<BAncora>().meu_mirror = pair.back;
+            pair.back.GetComponent<BAncora>().meu_mirror = pair.front;
+            return pair;
         }
 
         /// <summary>A level's fixed anchor: a sphere with BAncora fixo=1, tag Fixo (BAncora.Start names it AF#).</summary>
