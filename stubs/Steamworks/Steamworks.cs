@@ -66,9 +66,9 @@ public class Steamworks : MonoBehaviour
     /// <summary>Publishes the custom map chosen in the menu (BStart download_filename, mapa_titulo, mapa_descricao).</summary>
     public void EnviaMapa()
     {
-        var menu = GameObject.Find("Menu")?.GetComponent("BStart");
+        var menu = Menu();
         string arquivo = Campo(menu, "download_filename");
-        string origem = Path.Combine(Path.Combine(Campo(menu, "dir_base"), "CUSTOM"), arquivo ?? "");
+        string origem = Path.Combine(Custom(), arquivo ?? "");
         fazendo_upload = true;
         if (string.IsNullOrEmpty(arquivo) || !File.Exists(origem)) publish_result = "File not found";
         else
@@ -88,7 +88,7 @@ public class Steamworks : MonoBehaviour
         fazendo_upload = false;
         if (baixar.Count == 0) { fazendo_download = false; return; }
         var nome = baixar.Dequeue();
-        var custom = Path.Combine(Campo(GameObject.Find("Menu")?.GetComponent("BStart"), "dir_base"), "CUSTOM");
+        var custom = Custom();
         Directory.CreateDirectory(custom);
         File.Copy(Path.Combine(Pasta(), nome), Path.Combine(custom, nome), true);
         download_atual++;
@@ -97,8 +97,12 @@ public class Steamworks : MonoBehaviour
     string Pasta()
     {
         if (pasta_workshop != "") return pasta_workshop;
-        return Path.Combine(Campo(GameObject.Find("Menu")?.GetComponent("BStart"), "dir_base") ?? ".", "WORKSHOP");
+        return Path.Combine(Campo(Menu(), "dir_base") ?? ".", "WORKSHOP");
     }
+
+    /// <summary>The game's custom-map folder, under the save folder the menu (BStart) uses.</summary>
+    static string Custom() => Path.Combine(Campo(Menu(), "dir_base"), "CUSTOM");
+    static Component Menu() => GameObject.Find("Menu")?.GetComponent("BStart");
 
     static string Campo(Component c, string nome) => c == null ? null : c.GetType().GetField(nome)?.GetValue(c) as string;
 }
