@@ -39,8 +39,13 @@ namespace Player
             return go;
         }
 
-        /// <summary>The game's data object; its levels open through BStart's start branch (iniciar_jogo).</summary>
-        public static void Dados() => Obj("Dados", typeof(BDados)).GetComponent<BDados>().iniciar_jogo = 1;
+        /// <summary>The game's data object; its levels open through BStart's start branch (iniciar_jogo), in game mode 1 (material limits).</summary>
+        public static void Dados()
+        {
+            var dados = Obj("Dados", typeof(BDados)).GetComponent<BDados>();
+            dados.iniciar_jogo = 1;
+            dados.modo_jogo = 1;
+        }
 
         /// <summary>The Steam stand-in, its workshop in the folder the player was given (--workshop DIR).</summary>
         public static void Steam()

@@ -1036,11 +1036,10 @@ Terrain.activeTerrain.treeDistance = 3000;
 }
 }
 
-// Runs with or without a menu in the scene, calling menu_scri directly.
 if (modo_vegetacao == 1)
 { // sem vege  
 arvores_ligadas = 0;
-menu_scri.Desliga_arvores();
+if (menu) menu_scri.Desliga_arvores();
 }
 
 if (menu) 	menu_scri.modo_vegetacao = modo_vegetacao;
@@ -1083,8 +1082,8 @@ if (menu) 	menu_scri.mostrar_quebras = mostrar_quebras;
 if (globais) globais_scri.auto_camera_on = auto_camera_on;
 
 // desliga fxs opcionais - blur, sombra
-if (usar_efeitos == 0) menu_scri.Desliga_efeitos_camera();
-if (usar_sombra == 0) menu_scri.Desliga_sombra();
+if (usar_efeitos == 0 && menu) menu_scri.Desliga_efeitos_camera();
+if (usar_sombra == 0 && menu) menu_scri.Desliga_sombra();
 }
 
 

@@ -1301,7 +1301,7 @@ public class BStart : MonoBehaviour
             Texture2D[] icones = { img_car1, img_truck1, img_train1, img_ship1, img_tank1, img_vento1, img_quake1 };
             string[] nomes = { strings.grupo1, strings.grupo2, strings.grupo3, strings.grupo4 };
             GUI.skin = Skin4;
-            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m601 + nomes[grupo - 1] + " " + (UnityEngine.Application.loadedLevel - (grupo - 1) * 12));
+            GUI.Label(new Rect(xx + 90, yy + 10, 400, 50), strings.m601 + (mapa_atual == 99 ? strings.custom : nomes[grupo - 1] + " " + (UnityEngine.Application.loadedLevel - (grupo - 1) * 12)));
             GUI.skin = Skin3;
             GUI.Label(new Rect(xx + 40, yy + 80, 520, 60), texto_material);
             GUI.Label(new Rect(xx + 40, yy + 150, 520, 30), texto_tamanho);
@@ -1356,13 +1356,13 @@ public class BStart : MonoBehaviour
             for (var i = 1; i <= total_mapas_listados; i++)
                 GUI.Label(new Rect(0, (i - 1) * 30, 500, 30), lista_mapas_steam[i]);
             GUI.EndScrollView();
-            GUI.Label(new Rect(xx + 40, yy + 410, 300, 30), (steam_pagina + 1) + " / " + Mathf.Max(1, steam_pagina_total) + "   " + download_atual + " / " + download_total);
-            if (steam_pagina > 0 && Botao(new Rect(xx + 340, yy + 450, 48, 48), img_page_menos, "-"))
+            GUI.Label(new Rect(xx + 40, yy + 410, 300, 30), strings.pagina + (steam_pagina + 1) + " / " + Mathf.Max(1, steam_pagina_total) + "   " + download_atual + " / " + download_total);
+            if (steam_pagina > 0 && Botao(new Rect(xx + 340, yy + 450, 48, 48), img_page_menos, strings.ante_page))
             {
                 steam_pagina--;
                 StartCoroutine(Zera_lista_Steam());
             }
-            if (steam_pagina + 1 < steam_pagina_total && Botao(new Rect(xx + 400, yy + 450, 48, 48), img_page_mais, "+"))
+            if (steam_pagina + 1 < steam_pagina_total && Botao(new Rect(xx + 400, yy + 450, 48, 48), img_page_mais, strings.prox_page))
             {
                 steam_pagina++;
                 StartCoroutine(Zera_lista_Steam());

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -6,10 +7,15 @@ namespace Tests
 {
     public class BuildTests
     {
-        /// <summary>Level 1's build HUD; wood is the material.</summary>
-        internal static Game Hud()
+        /// <summary>A level's build HUD, opened as the last level played; wood is the material.</summary>
+        internal static Game Hud(int level = 1)
         {
             var game = new Game();
+            if (level != 1)
+            {
+                Directory.CreateDirectory(game.SavePath("PROFILE1"));
+                File.WriteAllLines(game.SavePath("PROFILE1/ESTADO.BRI"), new[] { "1", "" + level, "0", "0", "0", "0", "1", "1024", "768", "0" });
+            }
             game.Run("frames 100", "gui Play", "wait 20", "key Escape", "wait 2", "gui Continue", "wait 1");
             return game;
         }
@@ -57,7 +63,23 @@ namespace Tests
                 Click(game, "-48 32 0", "-18 34 0", "18 34 0", "48 32 0", "18 10 0", "-18 10 0", "-48 32 0", "-18 58 0");
                 var before = game.Run("objects Peca");
                 Click(game, "18 58 0");
-                Assert.Contains("\"Not enough material\"", game.Run("screen"));
+                Assert.Contains("\"Not enough material", game.Run("screen"));   // no other material to switch to
+                Assert.Equal(before, game.Run("objects Peca"));
+            }
+        }
+
+        [Fact]
+        public void APillarTallerThanTheConcreteLeftIsRefusedAndTheMaterialSwitches()
+        {
+            using (var game = Hud(37))   // group 4: 20 M of concrete
+            {
+                Click(game, "-48 32 0", "-18 34 0", "18 34 0", "34 50 0");
+                game.Run("click 1", "key Alpha7");
+                Click(game, "-18 26 0");                  // from the road down: 7.5 M
+                Assert.Contains("\"Concrete (12 M)\"", game.Run("screen"));
+                var before = game.Run("objects Peca");
+                Click(game, "34 50 0");                   // from (32, 48) down: 15 M
+                Assert.Contains("\"Wood selected\"", game.Run("screen"));
                 Assert.Equal(before, game.Run("objects Peca"));
             }
         }

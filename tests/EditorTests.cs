@@ -120,6 +120,7 @@ namespace Tests
                 var summary = game.Run("screen");
                 Assert.Contains("tex=img_car1", summary);
                 Assert.Contains("tex=img_quake1", summary);
+                Assert.Contains("\"Map: Custom maps\"", summary);
                 Assert.Equal(0, GameObject.Find("BGlobais").GetComponent<BGlobais>().mapa_editor);
                 game.Run("gui Start playing", "wait 1");
                 Assert.Contains("tip=\"Test bridge\"", game.Run("screen"));

@@ -48,8 +48,9 @@ namespace Tests
             {
                 game.Run("frames 100", "gui Play", "wait 20", "key Escape", "wait 2");
                 NewGame(game, "Ana");
-                // The music slider's left end, then camera shake off.
-                game.Run("key Escape", "wait 2", "gui Show options", "mouse 452 333", "press 0", "release 0", "gui Camera shake", "gui Hide options");
+                // The music and vegetation sliders' left ends, then camera shake off.
+                game.Run("key Escape", "wait 2", "gui Show options", "mouse 452 333", "press 0", "release 0",
+                         "mouse 452 293", "press 0", "release 0", "gui Camera shake", "gui Hide options");
                 var profile = File.ReadAllLines(game.SavePath("PROFILE1/PROFILE.txt"));
                 Assert.Equal("0", profile[19]);
                 Assert.Equal("0", profile[22]);
@@ -58,6 +59,14 @@ namespace Tests
                 Assert.Equal(0f, dados.volume_musica);
                 Assert.Equal(0, dados.tremer_camera);
                 Assert.Equal(0, UnityEngine.GameObject.Find("Camera").GetComponent<BCamera>().tremer_camera);
+                // Started again: the launcher, with no menu, takes the profile's options without an error;
+                // the level applies them.
+                game.Run("key Escape", "wait 2", "gui Quit", "gui Yes", "wait 6");
+                game.Host.Start();
+                game.Run("frames 100");
+                Assert.Empty(UnityEngine.Engine.Errors);
+                game.Run("gui Play", "wait 20");
+                Assert.Empty(UnityEngine.GameObject.FindGameObjectsWithTag("Tree"));
             }
         }
     }

@@ -63,6 +63,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AtAFasterTestSpeedACarKeepsItsSpeedInGameTime()
+        {
+            using (var game = BuildTests.Hud())
+            {
+                Globais.ondas[0] = 11;
+                game.Run("key T", "wait 8");      // the car is on its way from the strip
+                var car = GameObject.FindGameObjectsWithTag("Carro")[0].transform;
+                float Speed()
+                {
+                    float x = car.position.x, t = Time.time;
+                    game.Run("wait 0.5");
+                    return (car.position.x - x) / (Time.time - t);
+                }
+                float normal = Speed();
+                Globais.time_atual = 1.8f;      // the test menu's speed slider
+                game.Run("frames 1");
+                Assert.Equal(1.8f, Time.timeScale);
+                Assert.InRange(Speed(), normal * 0.95f, normal * 1.05f);
+            }
+        }
+
+        [Fact]
         public void AWindAndQuakeLevelEndsCompleteAndUnlocksTheNextMap()
         {
             using (var game = new Game())

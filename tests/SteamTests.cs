@@ -20,7 +20,9 @@ namespace Tests
 
                 File.Delete(game.SavePath("CUSTOM/m1.BLD"));
                 game.Run("gui Back", "gui Workshop", "wait 8");
-                Assert.Contains("Label [252,198 500x30] \"m1.BLD\"", game.Run("screen"));
+                var list = game.Run("screen");
+                Assert.Contains("Label [252,198 500x30] \"m1.BLD\"", list);
+                Assert.Contains("\"Page 1 / 1 ", list);
                 game.Run("gui Back");
                 Assert.Contains("Button [252,198 500x36] \"m1.BLD\"", game.Run("screen"));
                 Assert.Equal("map", File.ReadAllText(game.SavePath("CUSTOM/m1.BLD")));

@@ -212,13 +212,16 @@ namespace UnityEngine
             Time.Advance();
             RunStarts();
             fixedAccum += Time.fixedDeltaTime * Time.timeScale;
+            var frameDelta = Time.deltaTime;
             while (fixedAccum >= Time.fixedDeltaTime - 1e-6f && Time.timeScale > 0)
             {
                 fixedAccum -= Time.fixedDeltaTime;
+                Time.deltaTime = Time.fixedDeltaTime;
                 Each("FixedUpdate");
                 PhysicsStep?.Invoke();
                 Resume(co => co.waiting is WaitForFixedUpdate);
             }
+            Time.deltaTime = frameDelta;
             MouseStep?.Invoke();
             RunStarts();
             Each("Update");

@@ -14,7 +14,8 @@ namespace UnityEngine
         /// <summary>One frame is 1/50 s of game time, scaled by timeScale.</summary>
         public const float FrameLength = 0.02f;
         public static float time { get; private set; }
-        public static float deltaTime { get; private set; }
+        /// <summary>The frame's scaled delta; fixedDeltaTime during FixedUpdate.</summary>
+        public static float deltaTime { get; internal set; }
         public static float timeScale = 1f;
         public static float fixedDeltaTime = 0.02f;
         public static float realtimeSinceStartup { get; private set; }
