@@ -7,14 +7,6 @@ namespace Tests
 {
     public class SaveLoadTests
     {
-        const string Hud = "frames 100|gui Play|wait 20|key Escape|wait 2|gui Continue|wait 1";
-
-        static void Click(Game game, params string[] points)
-        {
-            foreach (var p in points) game.Run("world " + p, "frames 2", "click");
-            game.Run("wait 1");
-        }
-
         static string Name(GameObject o) => o ? o.name : "-";
 
         /// <summary>Every anchor and piece the player made: name, place and the names it links to.</summary>
@@ -33,15 +25,11 @@ namespace Tests
         [Fact]
         public void ASavedBridgeComesBackWholeAfterARestart()
         {
-            using (var game = new Game())
+            using (var game = BuildTests.Hud(37))   // group 4 has concrete: a pillar makes the player's own fixed anchors
             {
-                // Level 37 (group 4) has concrete: a pillar makes the player's own fixed anchors.
-                Directory.CreateDirectory(game.SavePath("PROFILE1"));
-                File.WriteAllLines(game.SavePath("PROFILE1/ESTADO.BRI"), new[] { "1", "37", "0", "0", "0", "0", "1", "1024", "768", "0" });
-                game.Run(Hud.Split('|'));
-                Click(game, "-48 32 0", "-18 34 0", "18 34 0");
+                BuildTests.Click(game, "-48 32 0", "-18 34 0", "18 34 0");
                 game.Run("key Alpha7");
-                Click(game, "-18 26 0");
+                BuildTests.Click(game, "-18 26 0");
                 game.Run("key F9", "wait 1");
                 Assert.Contains("\"Saved.\"", game.Run("screen"));
                 var built = Bridge();
@@ -61,9 +49,8 @@ namespace Tests
         [Fact]
         public void WithNothingBuiltNothingIsSavedAndThereIsNothingToLoad()
         {
-            using (var game = new Game())
+            using (var game = BuildTests.Hud())
             {
-                game.Run(Hud.Split('|'));
                 game.Run("key F9", "frames 10");
                 Assert.Contains("\"No maps found\"", game.Run("screen"));
                 Assert.False(File.Exists(game.SavePath("PROFILE1/Bridge-map1.txt")));
@@ -75,10 +62,9 @@ namespace Tests
         [Fact]
         public void AWinKeepsTheLocalRecordAndTheStatsReadItBack()
         {
-            using (var game = new Game())
+            using (var game = BuildTests.Hud())
             {
-                game.Run(Hud.Split('|'));
-                Click(game, "-48 32 0", "-18 34 0", "18 34 0");
+                BuildTests.Click(game, "-48 32 0", "-18 34 0", "18 34 0");
                 game.Run("key T", "wait 80");
                 Assert.Contains("\"New record\"", game.Run("screen"));
                 game.Run("gui Continue", "wait 1");
@@ -94,9 +80,8 @@ namespace Tests
         [Fact]
         public void ScreenshotsAreNumberedPngFiles()
         {
-            using (var game = new Game())
+            using (var game = BuildTests.Hud())
             {
-                game.Run(Hud.Split('|'));
                 game.Run("key F12", "wait 1", "gui Screenshot", "wait 1");
                 Assert.Contains("\"Screenshot saved\"", game.Run("screen"));
                 foreach (var n in new[] { 1, 2 })
