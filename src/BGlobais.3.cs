@@ -82,6 +82,13 @@ public partial class BGlobais : MonoBehaviour
                         }
                         else
                         {
+                            Desliga_trilhos();
+                            if (pausa == 1)
+                            {
+                                Time.timeScale = 1;
+                                AudioListener.pause = false;
+                                pausa = 0;
+                            }
                             ligado = 0;
                         }
                     }

@@ -32,6 +32,19 @@ namespace Tests
         }
 
         [Fact]
+        public void EscapeStopsAPausedTestAndTheLevelCanStillBeLeft()
+        {
+            using (var game = BuildTests.Hud())
+            {
+                Bridge(game);
+                game.Run("key T", "wait 1", "key P", "wait 1", "key Escape", "wait 1");
+                Assert.Equal(1f, Time.timeScale);
+                game.Run("key Escape", "wait 3");
+                Assert.Contains("tip=\"Continue\"", game.Run("screen"));   // the main menu
+            }
+        }
+
+        [Fact]
         public void PausingInTheStressViewKeepsTheStressANumber()
         {
             using (var game = BuildTests.Hud())
