@@ -245,16 +245,17 @@ public partial class BPeca : MonoBehaviour {
 		float corda_total = 0; //tamanho da corda total desse cabo
 		float corda_distancia = 0; //distancia entre ponto 1 e ponto 2 na hora de criar :P
 		float corda_sobrou = 0; //sobra de distancia entre ponto 1 e ponto 2
-		int segmento_grande = 8; //tamanho do segmento de corda
+		float segmento_grande = 8; //tamanho do segmento de corda
 		
 		v3_ponto1 = conecta1.transform.position;
 		v3_ponto2 = conecta2.transform.position;
 		
 		corda_total = Vector3.Distance(v3_ponto1, v3_ponto2);
 		// Integer division truncates toward zero: a 7.5-unit span gives 2, so each segment is 2
-		// units long; a span under 3 units gives 0, and the divisions that follow by
-		// segmento_grande have no finite result.
+		// units long; a span under 3 units would give 0, so it is split into three equal
+		// segments instead.
 		segmento_grande = (int)(corda_total / 3);
+		if (segmento_grande == 0) segmento_grande = corda_total / 3;
 		// Segment count is span over segment length, e.g. 7.5 / 2 = 3.75, rounded below to 4.
 		segmentos = (Vector3.Distance(v3_ponto1, v3_ponto2) / segmento_grande);
 		corda_distancia = Vector3.Distance(v3_ponto1, v3_ponto2) / segmento_grande;
