@@ -46,7 +46,7 @@ virtual public void Cria_suspension (){
 	passo = Vector3.Distance(pt1,pt2)/Max_seg;
 
 
-	segmentos = Mathf.Round(segmentos) ;
+	segmentos = Mathf.Max(1f, Mathf.Round(segmentos)) ;
 	segmentos_total = (int) segmentos ;
 
 
@@ -216,7 +216,7 @@ virtual public void Liga_suspension (){
 			}
 			
 			// The first segment is the only one tied to conecta1.
-			if(i==0)// seg inicial
+			if(i==0 && i<joints.Length-2)// seg inicial
 			{
 				h.connectedBody = conecta1.rigidbody;
 				sus_scri.entre_junta1 = conecta1 ;
@@ -281,7 +281,7 @@ virtual public void Liga_suspension (){
 			{
 				// The final segment has no sphere of its own, because it was destroyed, so its
 				// second hinge goes straight to conecta2.
-				joint_cria = entre_juntas[i-1];
+				joint_cria = (i>0) ? entre_juntas[i-1] : conecta1;
 				h.connectedBody = joint_cria.rigidbody;
 				sus_scri.entre_junta1 = joint_cria;
 				HingeJoint h3 = null ;
@@ -373,6 +373,7 @@ virtual public void Liga_suspension (){
 			// confirma
 			if(Input.GetMouseButtonDown(0)) {
 				Finaliza_suspension();
+				muda_suspension = 0 ;
 			}
 			if(Input.GetKeyDown(KeyCode.Escape) || 
 				Input.GetMouseButtonDown(1)||Input.GetKey("u")){ //cancela
