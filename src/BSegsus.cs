@@ -131,6 +131,8 @@ public class BSegsus : MonoBehaviour
 	{	
 		if (sou_mirror == 0)
 		{
+			if (!meu_mirror)
+				return;
 			Vector3 pos_mirror;
 			pos_mirror = meu_mirror.transform.position;
 			pos_mirror.x = transform.position.x;
