@@ -48,6 +48,7 @@ public class SuperShoot : MonoBehaviour {
         Destroy(rt);
         //encode texture to png
         byte[] bytes =  screenShot.EncodeToPNG();
+        Destroy(screenShot);
         //name picture Supershot[n].png
         string superShotname = "Supershot" + super_shot_num + ".png";
  
