@@ -925,8 +925,11 @@ public partial class Terrenos : MonoBehaviour
 			load_custom_name = (string)UnityScript.Lang.UnityRuntimeServices.GetProperty(dados_obj.GetComponent("BDados"), "load_custom_name");
 			idioma = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.GetProperty(dados_obj.GetComponent("BDados"), "idioma"));
 			Boo.Lang.Runtime.RuntimeServices.SetProperty(dados_obj.GetComponent("BDados"), "load_custom", 0);
-			// Records the requested name as ultimo_custom, even when that name is empty.
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(dados_obj.GetComponent("BDados"), "ultimo_custom", load_custom_name);
+			// Records the requested name as ultimo_custom, unless that name is empty.
+			if (load_custom_name != string.Empty)
+			{
+				Boo.Lang.Runtime.RuntimeServices.SetProperty(dados_obj.GetComponent("BDados"), "ultimo_custom", load_custom_name);
+			}
 			mapa_antes_editor = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.GetProperty(dados_obj.GetComponent("BDados"), "mapa_antes_editor"));
 			custom_entra_menu = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.GetProperty(dados_obj.GetComponent("BDados"), "custom_entra_menu"));
 		}
