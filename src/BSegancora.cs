@@ -61,7 +61,7 @@ public class BSegancora : MonoBehaviour {
 			BSegancora scri;
 			
 			// The mirror is found by the convention that its name is this object's name plus "M";
-			// without one, meu_mirror stays unset, and LateUpdate needs it.
+			// without one, meu_mirror stays unset, and LateUpdate copies nothing.
 			mi_name = gameObject.name + "M"; 
 			segmento_achado = GameObject.Find(mi_name);
 			if(segmento_achado)
@@ -86,6 +86,8 @@ public class BSegancora : MonoBehaviour {
 	{
 		if (sou_mirror == 0)
 		{
+			if (!meu_mirror)
+				return;
 			Vector3 pos_mirror;
 			// Copies only x, y and rotation; the mirror keeps its own z.
 			pos_mirror = meu_mirror.transform.position;

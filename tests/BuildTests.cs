@@ -83,5 +83,18 @@ namespace Tests
                 Assert.Equal(before, game.Run("objects Peca"));
             }
         }
+
+        [Fact]
+        public void ASuspensionCableDrawnWithTheMirrorOffIsConfirmedWithoutErrors()
+        {
+            using (var game = Hud(37))   // group 4: 60 M of suspension
+            {
+                game.Run("key M", "key Alpha6");
+                Click(game, "-48 32 0", "48 32 0");
+                game.Run("world 0 10 0", "wait 1", "click", "wait 1");   // the sag, confirmed
+                Assert.Contains("SUS4 [Peca]", game.Run("objects Peca"));
+                Assert.Empty(UnityEngine.Engine.Errors);
+            }
+        }
     }
 }
