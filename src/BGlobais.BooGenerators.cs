@@ -3,21 +3,21 @@ using Boo.Lang.Runtime;
 
 public partial class BGlobais : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class ao : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
+    internal sealed partial class TrainGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
     {
         /// <summary>
         /// Holds the wagon count and owner so that each enumeration starts a fresh train run with
         /// the same arguments.
         /// </summary>
-        public ao(int quantos, BGlobais self_)
+        public TrainGenerator(int quantos, BGlobais self_)
         {
-            this.kr = quantos;
-            this.ks = self_;
+            this.quantos = quantos;
+            this.globais = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new TrainEnumerator(this.kr, this.ks);
+            return new TrainEnumerator(this.quantos, this.globais);
         }
 
         [Serializable]
@@ -142,11 +142,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
     /// Coroutine that clears selecao_sinal and refreshes statistics one second after starting.
     /// </summary>
     [Serializable]
-    internal sealed class at : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
+    internal sealed class SignalResetGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
     {
         internal BGlobais globais;
 
-        public at(BGlobais self_)
+        public SignalResetGenerator(BGlobais self_)
         {
             this.globais = self_;
         }
@@ -191,11 +191,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
     /// frames time to finish first.
     /// </summary>
     [Serializable]
-    internal sealed class av : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
+    internal sealed class StatsGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
     {
         internal BGlobais globais;
 
-        public av(BGlobais self_)
+        public StatsGenerator(BGlobais self_)
         {
             this.globais = self_;
         }
@@ -237,11 +237,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
     /// mode.
     /// </summary>
     [Serializable]
-    internal sealed class ax : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
+    internal sealed class AutoSaveGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
     {
         internal BGlobais globais;
 
-        public ax(BGlobais self_)
+        public AutoSaveGenerator(BGlobais self_)
         {
             this.globais = self_;
         }
@@ -317,11 +317,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
     /// simulation.
     /// </summary>
     [Serializable]
-    internal sealed class az : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
+    internal sealed class SolutionSaveGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
     {
         internal BGlobais globais;
 
-        public az(BGlobais self_)
+        public SolutionSaveGenerator(BGlobais self_)
         {
             this.globais = self_;
         }
@@ -374,11 +374,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
     /// the duplicate.
     /// </summary>
     [Serializable]
-    internal sealed class bj : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
+    internal sealed class DuplicateCheckGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerable
     {
         internal BGlobais globais;
 
-        public bj(BGlobais self_)
+        public DuplicateCheckGenerator(BGlobais self_)
         {
             this.globais = self_;
         }
@@ -487,11 +487,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
     /// so every step reads the values the step before it wrote.
     /// </summary>
     [Serializable]
-    internal sealed class bl : Boo.Lang.GenericGenerator<UnityEngine.WaitForEndOfFrame>, System.Collections.IEnumerable
+    internal sealed class ScoreGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForEndOfFrame>, System.Collections.IEnumerable
     {
         internal BGlobais globais;
 
-        public bl(BGlobais self_)
+        public ScoreGenerator(BGlobais self_)
         {
             this.globais = self_;
         }
@@ -844,11 +844,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
     /// and stores level points.
     /// </summary>
     [Serializable]
-    internal sealed class bn : Boo.Lang.GenericGenerator<UnityEngine.WaitForEndOfFrame>, System.Collections.IEnumerable
+    internal sealed class RecalcScoreGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForEndOfFrame>, System.Collections.IEnumerable
     {
         internal BGlobais globais;
 
-        public bn(BGlobais self_)
+        public RecalcScoreGenerator(BGlobais self_)
         {
             this.globais = self_;
         }
