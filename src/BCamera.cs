@@ -253,7 +253,7 @@ public class BCamera : MonoBehaviour
 		info_obj = GameObject.Find("1_Info");
 		cursor_obj = GameObject.Find("Cursor");
 		camerac = GameObject.Find("CameraC");
-		if ((bool)camerac)
+		if (camerac)
 		{
 			camerac_pos_inicial = camerac.transform.position;
 		}
@@ -280,7 +280,7 @@ public class BCamera : MonoBehaviour
 		z_min = 1000f;
 		z_max = -10000f;
 		GameObject limite = GameObject.Find("1_Limite1");
-		if ((bool)limite)
+		if (limite)
 		{
 			if (limite.transform.position.x < x_min)
 			{
@@ -304,7 +304,7 @@ public class BCamera : MonoBehaviour
 			}
 		}
 		limite = GameObject.Find("1_Limite2");
-		if ((bool)limite)
+		if (limite)
 		{
 			if (limite.transform.position.x < x_min)
 			{
@@ -327,7 +327,7 @@ public class BCamera : MonoBehaviour
 				z_max = limite.transform.position.z;
 			}
 		}
-		if ((bool)globais)
+		if (globais)
 		{
 			auto_car_camera = globais_scri.auto_car_camera;
 			grid_z = globais_scri.grid_pos1;
@@ -370,7 +370,7 @@ public class BCamera : MonoBehaviour
 			foco_obj = GameObject.Find("Foco1");
 		}
 		icone = 0;
-		if ((bool)globais)
+		if (globais)
 		{
 			usa_menu = globais_scri.usa_menu;
 			ligado = globais_scri.ligado;
@@ -395,7 +395,7 @@ public class BCamera : MonoBehaviour
 			Debug.Log("CAMERA erro - sem saber Globais");
 		}
 		barco = 0;
-		if ((bool)carro_atual)
+		if (carro_atual)
 		{
 			carro_scri = (BCar2)carro_atual.GetComponent(typeof(BCar2));
 			if (carro_scri.barco == 1)
@@ -403,12 +403,12 @@ public class BCamera : MonoBehaviour
 				barco = 1;
 			}
 		}
-		if ((bool)dados_obj)
+		if (dados_obj)
 		{
 			dados_scri = (BDados)dados_obj.GetComponent(typeof(BDados));
 			tremer_camera = dados_scri.tremer_camera;
 		}
-		if ((bool)cursor_obj)
+		if (cursor_obj)
 		{
 			if (cursor_scri.foco_clic == 1)
 			{
@@ -425,7 +425,7 @@ public class BCamera : MonoBehaviour
 		}
 		// When the followed car disappears, the fallback car is promoted, so chase modes keep a
 		// target.
-		if (ligado == 1 && !carro_atual && (bool)carro_outro)
+		if (ligado == 1 && !carro_atual && carro_outro)
 		{
 			carro_atual = carro_outro;
 		}
@@ -448,7 +448,7 @@ public class BCamera : MonoBehaviour
 					tempo_quebra_volta -= 1f * Time.deltaTime;
 					observer.transform.position = Vector3.SmoothDamp(transform.position, camera_estava, ref aux_move, 0.4f);
 					transform.LookAt(quebra_pos);
-					if (modo_rx == 1 && (bool)camerabw_obj)
+					if (modo_rx == 1 && camerabw_obj)
 					{
 						camerabw_obj.transform.position = transform.position;
 						camerabw_obj.transform.rotation = transform.rotation;
@@ -476,7 +476,7 @@ public class BCamera : MonoBehaviour
 					alvo.y += 32f;
 					observer.transform.position = Vector3.SmoothDamp(transform.position, alvo, ref aux_move, 0.4f);
 					transform.LookAt(quebra_pos);
-					if (modo_rx == 1 && (bool)camerabw_obj)
+					if (modo_rx == 1 && camerabw_obj)
 					{
 						camerabw_obj.transform.position = transform.position;
 						camerabw_obj.transform.rotation = transform.rotation;
@@ -486,7 +486,7 @@ public class BCamera : MonoBehaviour
 			}
 		}
 		int sorteio;
-		if (auto_car_camera == 1 && ligado == 1 && (bool)carro_atual)
+		if (auto_car_camera == 1 && ligado == 1 && carro_atual)
 		{
 			auto_car_tempo -= 1f * Time.deltaTime;
 			if (auto_car_tempo <= 0f)
@@ -503,7 +503,7 @@ public class BCamera : MonoBehaviour
 					auto_cam_tipo = 1;
 				}
 				sorteio = UnityEngine.Random.Range(0, 9000);
-				if ((bool)carro_atual)
+				if (carro_atual)
 				{
 					carro_scri = (BCar2)carro_atual.GetComponent(typeof(BCar2));
 					if (carro_atual.transform.position.y < -500f)
@@ -600,7 +600,7 @@ public class BCamera : MonoBehaviour
 		}
 		if (em_path == 1)
 		{
-			if (modo_rx == 1 && (bool)camerabw_obj)
+			if (modo_rx == 1 && camerabw_obj)
 			{
 				camerabw_obj.transform.position = transform.position;
 				camerabw_obj.transform.rotation = transform.rotation;
@@ -644,7 +644,7 @@ public class BCamera : MonoBehaviour
 		{
 			seta_camera = 0;
 			modo_camera = 1;
-			if ((bool)observer)
+			if (observer)
 			{
 				observer.transform.position = pos_inicial;
 				observer.transform.rotation = ang_inicial;
@@ -658,7 +658,7 @@ public class BCamera : MonoBehaviour
 		if (seta_camera >= 21)
 		{
 			modo_camera = 1;
-			if ((bool)observer)
+			if (observer)
 			{
 				observer.transform.position = pos_inicial;
 				if (seta_camera == 21)
@@ -699,7 +699,7 @@ public class BCamera : MonoBehaviour
 				}
 				transform.position = observer.transform.position;
 			}
-			if ((bool)foco_obj)
+			if (foco_obj)
 			{
 				transform.LookAt(foco_obj.transform.position);
 			}
@@ -713,7 +713,7 @@ public class BCamera : MonoBehaviour
 		{
 			seta_camera = 0;
 			modo_camera = 1;
-			if ((bool)observer && (bool)camerav)
+			if (observer && camerav)
 			{
 				observer.transform.position = camerav.transform.position;
 				observer.transform.rotation = camerav.transform.rotation;
@@ -743,7 +743,7 @@ public class BCamera : MonoBehaviour
 		{
 			seta_camera = 0;
 			modo_camera = 1;
-			if ((bool)observer && (bool)info_obj)
+			if (observer && info_obj)
 			{
 				observer.transform.position = info_scri.margem_esquerda;
 				Vector3 posicao = observer.transform.position;
@@ -760,7 +760,7 @@ public class BCamera : MonoBehaviour
 		{
 			seta_camera = 0;
 			modo_camera = 1;
-			if ((bool)observer && (bool)info_obj)
+			if (observer && info_obj)
 			{
 				observer.transform.position = info_scri.margem_direita;
 				Vector3 posicao = observer.transform.position;
@@ -822,7 +822,7 @@ public class BCamera : MonoBehaviour
 			Debug.Log("Auto mudanca de camera 2.car = 1.editor");
 			seta_camera = 1;
 		}
-		if (modo_camera == 2 && (bool)carro_atual)
+		if (modo_camera == 2 && carro_atual)
 		{
 			carro_scri = (BCar2)carro_atual.GetComponent(typeof(BCar2));
 			// This compares a Vector3 against the integer 0 through Boo runtime equality, so the
@@ -845,7 +845,7 @@ public class BCamera : MonoBehaviour
 				transform.position = posicao;
 				transform.rotation = carro_atual.transform.rotation;
 			}
-			if (modo_rx == 1 && (bool)camerabw_obj)
+			if (modo_rx == 1 && camerabw_obj)
 			{
 				camerabw_obj.transform.position = transform.position;
 				camerabw_obj.transform.rotation = transform.rotation;
@@ -862,7 +862,7 @@ public class BCamera : MonoBehaviour
 				{
 					modo_camera = 2;
 				}
-				if ((bool)carro_atual)
+				if (carro_atual)
 				{
 					carro_scri = (BCar2)carro_atual.GetComponent(typeof(BCar2));
 					lado_anda = carro_scri.lado_anda;
@@ -893,7 +893,7 @@ public class BCamera : MonoBehaviour
 					posicao.z = carro_atual.transform.position.z + dist_frente * Mathf.Cos(angulo_y);
 					transform.position = posicao;
 					transform.LookAt(carro_atual.transform.position);
-					if (modo_rx == 1 && (bool)camerabw_obj)
+					if (modo_rx == 1 && camerabw_obj)
 					{
 						camerabw_obj.transform.position = transform.position;
 						camerabw_obj.transform.rotation = transform.rotation;
@@ -908,7 +908,7 @@ public class BCamera : MonoBehaviour
 				{
 					modo_camera = 2;
 				}
-				if ((bool)carro_atual)
+				if (carro_atual)
 				{
 					carro_scri = (BCar2)carro_atual.GetComponent(typeof(BCar2));
 					lado_anda = carro_scri.lado_anda;
@@ -943,7 +943,7 @@ public class BCamera : MonoBehaviour
 					posicao.z = carro_atual.transform.position.z + dist_frente * Mathf.Cos(angulo_y);
 					transform.position = posicao;
 					transform.LookAt(carro_atual.transform.position);
-					if (modo_rx == 1 && (bool)camerabw_obj)
+					if (modo_rx == 1 && camerabw_obj)
 					{
 						camerabw_obj.transform.position = transform.position;
 						camerabw_obj.transform.rotation = transform.rotation;
@@ -958,9 +958,9 @@ public class BCamera : MonoBehaviour
 				{
 					modo_camera = 2;
 				}
-				if ((bool)carro_atual)
+				if (carro_atual)
 				{
-					if ((bool)info_obj)
+					if (info_obj)
 					{
 						Vector3 posicao = transform.position;
 						posicao.x = info_scri.margem_esquerda.x;
@@ -982,7 +982,7 @@ public class BCamera : MonoBehaviour
 						}
 					}
 					transform.LookAt(carro_atual.transform.position);
-					if (modo_rx == 1 && (bool)camerabw_obj)
+					if (modo_rx == 1 && camerabw_obj)
 					{
 						camerabw_obj.transform.position = transform.position;
 						camerabw_obj.transform.rotation = transform.rotation;
@@ -996,9 +996,9 @@ public class BCamera : MonoBehaviour
 				{
 					modo_camera = 2;
 				}
-				if ((bool)carro_atual)
+				if (carro_atual)
 				{
-					if ((bool)info_obj)
+					if (info_obj)
 					{
 						Vector3 posicao = transform.position;
 						posicao.x = info_scri.margem_direita.x;
@@ -1020,7 +1020,7 @@ public class BCamera : MonoBehaviour
 						}
 					}
 					transform.LookAt(carro_atual.transform.position);
-					if (modo_rx == 1 && (bool)camerabw_obj)
+					if (modo_rx == 1 && camerabw_obj)
 					{
 						camerabw_obj.transform.position = transform.position;
 						camerabw_obj.transform.rotation = transform.rotation;
@@ -1218,7 +1218,7 @@ public class BCamera : MonoBehaviour
 				// keyboard and mouse pans follow the camera's facing. Movement goes through the
 				// CharacterController so collisions apply, and the camera is then snapped onto the
 				// observer.
-				if ((bool)observer && foco_clic == 0)
+				if (observer && foco_clic == 0)
 				{
 					observer.transform.rotation = transform.rotation;
 					forca = observer.transform.TransformDirection(forca);
@@ -1231,7 +1231,7 @@ public class BCamera : MonoBehaviour
 						forca *= Time.deltaTime;
 						CharacterController characterController = null;
 						characterController = (CharacterController)observer.GetComponent(typeof(CharacterController));
-						if ((bool)characterController)
+						if (characterController)
 						{
 							characterController.Move(forca);
 						}
@@ -1302,7 +1302,7 @@ public class BCamera : MonoBehaviour
 				if (auto_car_camera == 1 && ligado == 1)
 				{
 					transform.LookAt(foco_obj.transform.position);
-					if ((bool)carro_atual && auto_cam_tipo == 1 && carro_atual.transform.position.y > 0f)
+					if (carro_atual && auto_cam_tipo == 1 && carro_atual.transform.position.y > 0f)
 					{
 						transform.LookAt(carro_atual.transform.position);
 					}
@@ -1444,7 +1444,7 @@ public class BCamera : MonoBehaviour
 			}
 			icone = 5;
 		}
-		if ((bool)observer)
+		if (observer)
 		{
 			forca = observer.transform.TransformDirection(forca);
 			if (!(Time.timeScale <= 0f))
@@ -1453,7 +1453,7 @@ public class BCamera : MonoBehaviour
 				forca *= Time.deltaTime;
 				CharacterController characterController = null;
 				characterController = (CharacterController)observer.GetComponent(typeof(CharacterController));
-				if ((bool)characterController)
+				if (characterController)
 				{
 					characterController.Move(forca);
 				}

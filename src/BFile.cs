@@ -64,7 +64,7 @@ public class BFile : MonoBehaviour
 		globais_scri = (BGlobais)globais.GetComponent(typeof(BGlobais));
 		info_scri = (BInfo)info_obj.GetComponent(typeof(BInfo));
 		dados_obj = GameObject.Find("1_Dados");
-		if ((bool)dados_obj) {
+		if (dados_obj) {
 			BDados dados_scri = null;
 			dados_scri = (BDados)dados_obj.GetComponent(typeof(BDados));
 			perfil_numero = dados_scri.perfil_numero;
@@ -102,7 +102,7 @@ public class BFile : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(tipo, 2)) arquivo_nome = nome_solucao;
 
 		int numero_mapa = 0;
-		if ((bool)info_obj) numero_mapa = info_scri.mapa_numero;
+		if (info_obj) numero_mapa = info_scri.mapa_numero;
 		Debug.Log(RuntimeServices.op_Addition("SAVING - Map numero: ", numero_mapa));
 
 		// Map 99 is a custom terrain. Its file is named after the terrain, with no map number.
@@ -111,7 +111,7 @@ public class BFile : MonoBehaviour
 		    //custom terrain
 
 		    GameObject t_cod = GameObject.Find("TCodigo");
-		    if ((bool)t_cod) {
+		    if (t_cod) {
 			    Terrenos terreno_scri = null;
 			    terreno_scri = (Terrenos)t_cod.GetComponent(typeof(Terrenos));
 			    nome_custom = terreno_scri.load_custom_name;
@@ -176,10 +176,10 @@ public class BFile : MonoBehaviour
 
 			//nome das conexoes
 			aux_obj = ancora_scri.meu_mirror;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 			aux_obj = ancora_scri.talo;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 
 			//outras caracteristicas
@@ -231,26 +231,26 @@ public class BFile : MonoBehaviour
 			peca_scri = (BPeca)obj.GetComponent(typeof(BPeca));
 
 			aux_obj = peca_scri.meu_mirror;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 			aux_obj = peca_scri.conecta1;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 			aux_obj = peca_scri.conecta2;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 			aux_obj = peca_scri.conecta3;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 			aux_obj = peca_scri.conecta4;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 
 			aux_obj = peca_scri.x1;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 			aux_obj = peca_scri.x2;
-			if ((bool)aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
+			if (aux_obj) aux_var = aux_obj.gameObject.name; else aux_var = "none";
 			file1.WriteLine(aux_var);
 
 			aux_var = RuntimeServices.op_Addition(string.Empty, peca_scri.susp_grupo);
@@ -266,7 +266,7 @@ public class BFile : MonoBehaviour
 
 		Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Final SAVE ********************** Final BARRAS: ", total_barras), "  Final ANCORAS: "), total_ancoras), ""));
 
-		if ((bool)globais) {
+		if (globais) {
 			yield return new WaitForSeconds(0.1f);
 			if (RuntimeServices.EqualityOperator(tipo, 0)) globais_scri.mensagem = 5;
 			globais_scri.menu_atual = 1;
@@ -284,7 +284,7 @@ public class BFile : MonoBehaviour
 	int total_ancoras = 0;
 	
 	int numero_mapa = 0;
-	if ((bool)info_obj) numero_mapa = info_scri.mapa_numero;
+	if (info_obj) numero_mapa = info_scri.mapa_numero;
 	
 	//locate the directory
 	if (perfil_numero <= 1) diretorio = dir_base+"//PROFILE1//";
@@ -308,7 +308,7 @@ public class BFile : MonoBehaviour
 		//carrega nome do arquivo para custom file creation
 
 		GameObject t_cod = GameObject.Find("TCodigo");
-		if ((bool)t_cod) {
+		if (t_cod) {
 			Terrenos terreno_scri = null;
 			terreno_scri = (Terrenos)t_cod.GetComponent(typeof(Terrenos));
 			nome_custom = terreno_scri.load_custom_name;
@@ -351,7 +351,7 @@ public class BFile : MonoBehaviour
 	yield return new WaitForFixedUpdate();
 	//2-le arquivo
 	StreamReader objReader = new StreamReader(arquivo_mapa);
-	if (objReader == null && (bool)globais)  globais_scri.mensagem = 9;
+	if (objReader == null && globais)  globais_scri.mensagem = 9;
 	string file_text = objReader.ReadToEnd();
 	objReader.Close();
 	// Splitting on '\n' alone leaves a trailing '\r' on each line when the file uses CRLF endings,
@@ -387,7 +387,7 @@ public class BFile : MonoBehaviour
 			} else {
 				ancoras_obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 				//1 nome
-				if ((bool)ancoras_obj) {
+				if (ancoras_obj) {
 					ancoras_obj.gameObject.name = tokens[cont];
 					//2
 					cont++;
@@ -446,7 +446,7 @@ public class BFile : MonoBehaviour
 
 			//primeiro elemento linha GRAVADO -> PECAS
 			pecas_obj = GameObject.CreatePrimitive(PrimitiveType.Cube);
-			if ((bool)pecas_obj) {
+			if (pecas_obj) {
 				//1 nome
 				pecas_obj.gameObject.name = tokens[cont];
 				//2
@@ -591,7 +591,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		}
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			ancora_scri.meu_mirror = objeto;
 		}
 
@@ -605,7 +605,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		}
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			ancora_scri.talo = objeto;
 			// An object found as a talo is assumed to carry a BPeca. Its species is forced to 2,
 			// overriding the value set from the name prefix.
@@ -629,7 +629,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		}
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 		    peca_scri.meu_mirror = objeto;
 		}
 
@@ -645,7 +645,7 @@ public virtual IEnumerator Reconecta_pecas ()
 
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			peca_scri.conecta1 = objeto;
 		}
 
@@ -661,7 +661,7 @@ public virtual IEnumerator Reconecta_pecas ()
 
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			peca_scri.conecta2 = objeto;
 		}
 
@@ -677,7 +677,7 @@ public virtual IEnumerator Reconecta_pecas ()
 
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			peca_scri.conecta3 = objeto;
 		}
 
@@ -693,7 +693,7 @@ public virtual IEnumerator Reconecta_pecas ()
 
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			peca_scri.conecta4 = objeto;
 		}
 
@@ -711,7 +711,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		    aux = aux.Substring(0, frag_tamanho);
 		}
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			peca_scri.x1 = objeto;
 		}
 		//x2
@@ -723,7 +723,7 @@ public virtual IEnumerator Reconecta_pecas ()
 		}
 
 		objeto = GameObject.Find(aux);
-		if ((bool)objeto) {
+		if (objeto) {
 			peca_scri.x2 = objeto;
 		}
 	    total_pecas++;
@@ -731,7 +731,7 @@ public virtual IEnumerator Reconecta_pecas ()
 
 	Debug.Log(RuntimeServices.op_Addition(" FIM :: Reconectado BARRAS: ", total_pecas));
 
-	if ((bool)globais) {
+	if (globais) {
 		yield return new WaitForSeconds(0.1f);
 		globais_scri.mensagem = 8; //"Game loaded!";
 		globais_scri.menu_atual = 1;
@@ -749,7 +749,7 @@ public virtual IEnumerator Load_solucao ()
 	yield return new WaitForSeconds(0.1f);
 
 	int numero_mapa = 0;
-	if ((bool)info_obj) numero_mapa = info_scri.mapa_numero;
+	if (info_obj) numero_mapa = info_scri.mapa_numero;
 
 	//locate the directory
 	if (perfil_numero <= 1) diretorio = dir_base+"//PROFILE1//";
@@ -788,7 +788,7 @@ public virtual IEnumerator Load_solucao ()
 
 		//carrega nome do arquivo para custom file creation
 		GameObject t_cod = GameObject.Find("TCodigo");
-		if ((bool)t_cod) {
+		if (t_cod) {
 			Terrenos terreno_scri = null;
 			terreno_scri = (Terrenos)t_cod.GetComponent(typeof(Terrenos));
 			nome_custom = terreno_scri.load_custom_name;

@@ -34,7 +34,7 @@ public class BGira : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((bool)globais)
+		if (globais)
 		{
 			vento = globais_scri.vento;
 			vento_total = globais_scri.vento_total;
@@ -50,7 +50,7 @@ public class BGira : MonoBehaviour
 			velocidade = velocidade_normal + velocidade_normal * (vento_total / 2.5f);
 			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("VELO GIRA: ", velocidade), " - normal: "), velocidade_normal));
 		}
-		if ((bool)peca_girar)
+		if (peca_girar)
 		{
 			// 1 rotates in the object's own axes; any other value rotates around world axes.
 			if (eixo_local == 1)

@@ -7,7 +7,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator Fade1 (float velo)
 	{
-		if ((bool)(UnityEngine.Object)fade1_obj)
+		if (fade1_obj)
 		{
 			fade1_obj.transform.position = new UnityEngine.Vector3((float)0,(float)0,(float)0);
 			fade1_obj.guiTexture.pixelInset = new UnityEngine.Rect((float)0,(float)0,(float)UnityEngine.Screen.width,(float)UnityEngine.Screen.height);
@@ -215,7 +215,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			carro_scri.modo_path = 1;
 			// The first vehicle becomes the camera's current target. Each later one overwrites
 			// carro_outro while carro_atual is still set.
-			if (!(bool)cam_scri.carro_atual)
+			if (!cam_scri.carro_atual)
 			{
 				cam_scri.carro_atual = carro_criado;
 			}
@@ -302,7 +302,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			}
 			carro_scri.ligado = 1;
 			carro_scri.modo_path = 1;
-			if (!(bool)cam_scri.carro_atual)
+			if (!cam_scri.carro_atual)
 			{
 				cam_scri.carro_atual = carro_criado;
 			}
@@ -384,7 +384,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			}
 			carro_scri.ligado = 1;
 			carro_scri.modo_path = 1;
-			if (!(bool)cam_scri.carro_atual)
+			if (!cam_scri.carro_atual)
 			{
 				cam_scri.carro_atual = carro_criado;
 			}
@@ -447,7 +447,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 		carro_scri.ligado = 1;
 		carro_scri.modo_path = 1;
 		carro_scri.vagoes = quantos;
-		if (!(bool)cam_scri.carro_atual)
+		if (!cam_scri.carro_atual)
 		{
 			cam_scri.carro_atual = carro_criado;
 		}
@@ -495,7 +495,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			carro_scri = (BCar2)carro_criado.GetComponent(typeof(BCar2));
 			carro_scri.lado_anda = 1;
 			carro_scri.ligado = 1;
-			if (!(bool)cam_scri.carro_atual)
+			if (!cam_scri.carro_atual)
 			{
 				cam_scri.carro_atual = carro_criado;
 			}
@@ -568,7 +568,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 		int map = 0;
 		string nome_file = string.Empty;
 		string final_arquivo = ".txt";
-		if ((bool)(UnityEngine.Object)info_obj)
+		if (info_obj)
 		{
 			// Without info_obj the map number stays 0, so REC_MAP0.txt is read.
 			map = info_scri.mapa_numero;
@@ -637,7 +637,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 		string nome_file = string.Empty;
 		string final_arquivo = ".txt";
 		string temp_string = string.Empty;
-		if ((bool)(UnityEngine.Object)info_obj)
+		if (info_obj)
 		{
 			map = info_scri.mapa_numero;
 		}
@@ -824,7 +824,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 		// Setting ligado to 0 stops any running vehicle spawners before the auto-save.
 		ligado = 0;
 		yield return new UnityEngine.WaitForSeconds(0.2f);
-		if ((bool)(UnityEngine.Object)salvador)
+		if (salvador)
 		{
 			UnityEngine.Debug.Log("Auto save");
 			// Save slot 1 is used for the auto-save on exit. Salva_solucao uses slot 2.
@@ -834,7 +834,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.Debug.LogError("SALVADOR NAO ENCONTRADO - auto save / globais");
 		}
-		if ((bool)(UnityEngine.Object)dados_obj)
+		if (dados_obj)
 		{
 			dados_scri.Save_perfil(0);
 		}
@@ -845,7 +845,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 	{
 		ligado = 0;
 		yield return new UnityEngine.WaitForSeconds(0.5f);
-		if ((bool)(UnityEngine.Object)salvador)
+		if (salvador)
 		{
 			file_scri.StartCoroutine_Auto(file_scri.Save_map(2));
 			menu_atual = -1;
@@ -865,7 +865,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 	{
 		som = 11;
 		string nome_shot = string.Empty;
-		if ((bool)(UnityEngine.Object)dados_obj)
+		if (dados_obj)
 		{
 			dados_scri.shot_num = dados_scri.shot_num+1;
 			shot_num = dados_scri.shot_num;
@@ -880,7 +880,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 	{
 		yield return new UnityEngine.WaitForSeconds(0.1f);
 		textos = UnityEngine.GameObject.Find("1_Textos");
-		if ((bool)(UnityEngine.Object)textos)
+		if (textos)
 		{
 			strings = (BTextENG)textos.GetComponent(typeof(BTextENG));
 			UnityEngine.Debug.Log("IDIOMA FIXO IOS : "+idioma+" "+strings.versao);
@@ -992,7 +992,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Add_record ()
 	{
-		if ((bool)(UnityEngine.Object)web)
+		if (web)
 		{
 			if (mapa_atual == 99)
 			{
@@ -1020,7 +1020,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 	}
 	public virtual void Busca_records_mapa ()
 	{
-		if ((bool)(UnityEngine.Object)web)
+		if (web)
 		{
 			UnityEngine.Debug.Log("BUSCA RECORD WEB map: "+mapa_atual);
 			web.id = id;

@@ -383,7 +383,7 @@ public class BStart : MonoBehaviour
         // GetComponent is called before the null test on the next line, so a missing BGlobais
         // object fails here rather than being skipped by that test.
         globais_scri = (BGlobais)globais.GetComponent(typeof(BGlobais));
-        if ((bool)(UnityEngine.Object)globais)
+        if (globais)
         {
             img_mat1 = globais_scri.img_mat1;
             img_mat2 = globais_scri.img_mat2;
@@ -395,7 +395,7 @@ public class BStart : MonoBehaviour
             img_mat8 = globais_scri.img_mat8;
         }
         fade1_obj = GameObject.Find("Fade1");
-        if ((bool)(UnityEngine.Object)fade1_obj)
+        if (fade1_obj)
         {
             fade1_obj.transform.position = new Vector3(0, 0, 0);
             fade1_obj.guiTexture.pixelInset = new Rect(0, 0, Screen.width, Screen.height);
@@ -406,16 +406,16 @@ public class BStart : MonoBehaviour
         path_obj = GameObject.Find("Path_walker");
         path_scri = (Pathwalk)path_obj.GetComponent(typeof(Pathwalk));
         cam = GameObject.Find("Camera");
-        if ((bool)(UnityEngine.Object)cam) start_pos = cam.transform.position;
+        if (cam) start_pos = cam.transform.position;
         grid_obj = GameObject.Find("Grid");
-        if ((bool)(UnityEngine.Object)grid_obj) grid_alpha = grid_obj.renderer.material.color.a;
+        if (grid_obj) grid_alpha = grid_obj.renderer.material.color.a;
         info_obj = GameObject.Find("1_Info");
         info_scri = (BInfo)info_obj.GetComponent(typeof(BInfo));
-        if ((bool)(UnityEngine.Object)info_obj) mapa_atual = info_scri.mapa_numero;
+        if (info_obj) mapa_atual = info_scri.mapa_numero;
 
         dados_obj = GameObject.Find("1_Dados");
         dados_scri = (BDados)dados_obj.GetComponent(typeof(BDados));
-        if ((bool)(UnityEngine.Object)dados_obj)
+        if (dados_obj)
         {
             restart = dados_scri.restart;
             iniciar_jogo = dados_scri.iniciar_jogo;
@@ -452,12 +452,12 @@ public class BStart : MonoBehaviour
                 mapa_estava = mapa_atual;
                 modo_menu = 6;
                 tempo_menu6 = 12;
-                if ((bool)(UnityEngine.Object)path_obj)
+                if (path_obj)
                 {
                     path_scri.ativar = 1;
                     path_scri.ativo = -1;
                 }
-                if ((bool)(UnityEngine.Object)info_obj)
+                if (info_obj)
                 {
                     texto_material = "Materials: \n       ";
                     if (info_scri.tem_madeira == 1) texto_material = texto_material + ("wood, ");
@@ -466,7 +466,7 @@ public class BStart : MonoBehaviour
                     if (info_scri.tem_cabos == 1) texto_material = texto_material + ("cables, ");
                     if (info_scri.tem_pistao == 1) texto_material = texto_material + ("piston, ");
                     texto_tamanho = " " + info_scri.vao_ponte;
-                    if ((bool)(UnityEngine.Object)strings) texto_tamanho = texto_tamanho + (strings.metros);
+                    if (strings) texto_tamanho = texto_tamanho + (strings.metros);
                     var budget = info_scri.budget;
                     // The "0,0" format groups thousands, so 1500000 becomes "1,500,000" with the
                     // separator of the current culture; the budget only appears in game mode 2.
@@ -484,7 +484,7 @@ public class BStart : MonoBehaviour
             }
             else
             {
-                if ((bool)(UnityEngine.Object)path_obj)
+                if (path_obj)
                 {
                     path_scri.ativar = 0;
                     path_scri.ativo = -1;
@@ -501,7 +501,7 @@ public class BStart : MonoBehaviour
             if (restart == 0)
             {
                 var g = GameObject.Find("1_Salvador");
-                if ((bool)(UnityEngine.Object)g)
+                if (g)
                 {
                     file_scri = (BFile)g.GetComponent(typeof(BFile));
                     file_scri.StartCoroutine(file_scri.Load_solucao());
@@ -513,7 +513,7 @@ public class BStart : MonoBehaviour
             if (restart == 0)
             {
                 var m = GameObject.Find("1_Salvador");
-                if ((bool)(UnityEngine.Object)m)
+                if (m)
                 {
                     file_scri = (BFile)m.GetComponent(typeof(BFile));
                     file_scri.StartCoroutine(file_scri.Load_solucao());
@@ -529,10 +529,10 @@ public class BStart : MonoBehaviour
             if (sem_perfil == 0) dados_scri.Save_perfil(0);
         }
         sol_obj = GameObject.Find("Directional light");
-        if (!(bool)(UnityEngine.Object)sol_obj)
+        if (!sol_obj)
         {
             sol_obj = GameObject.Find("Sol");
-            if (!(bool)(UnityEngine.Object)sol_obj) Debug.LogError("********** NAO Achou sol obj .... nenum obj nome Directional light");
+            if (!sol_obj) Debug.LogError("********** NAO Achou sol obj .... nenum obj nome Directional light");
         }
         // Sun and sky are created on every scene start and kept off until Liga_skydome is called;
         // the scene's own light stays the active one until then.
@@ -540,12 +540,12 @@ public class BStart : MonoBehaviour
         sun_obj.gameObject.name = "Sun";
         sky_obj = (GameObject)Instantiate(sky_prefab, new Vector3(0, 0, 0), Quaternion.identity);
         sky_obj.gameObject.name = "1_Skydome";
-        if ((bool)(UnityEngine.Object)sun_obj)
+        if (sun_obj)
         {
             sol_scri = (Solscri)sun_obj.GetComponent(typeof(Solscri));
             sol_scri.skydome = sky_obj;
         }
-        if ((bool)(UnityEngine.Object)sky_obj)
+        if (sky_obj)
         {
             sky_scri = (Skydomescri)sky_obj.GetComponent(typeof(Skydomescri));
             // This uses cam without a null test, so a scene without an object named "Camera" fails
@@ -561,7 +561,7 @@ public class BStart : MonoBehaviour
         // so the info object has time to fill its own values.
         if (mapa_atual == 99 || UnityEngine.Application.loadedLevel == 49) StartCoroutine(Atualiza_ondas_mapa());
         var steam_go = GameObject.Find("1_Steam");
-        if ((bool)(UnityEngine.Object)steam_go) steam_scri = (Steamworks)steam_go.GetComponent(typeof(Steamworks));
+        if (steam_go) steam_scri = (Steamworks)steam_go.GetComponent(typeof(Steamworks));
     }
     void Update()
     {
@@ -581,14 +581,14 @@ public class BStart : MonoBehaviour
         if (!steam_ativo)
         {
             var steam_b = GameObject.Find("1_Steam");
-            if ((bool)(UnityEngine.Object)steam_b)
+            if (steam_b)
             {
                 steam_scri = (Steamworks)steam_b.GetComponent(typeof(Steamworks));
-                if ((bool)(UnityEngine.Object)steam_scri)
+                if (steam_scri)
                     steam_ativo = steam_scri.steam_ativo;
             }
         }
-        if ((bool)(UnityEngine.Object)steam_scri)
+        if (steam_scri)
         {
             if (modo_menu == 15)
             {
@@ -682,7 +682,7 @@ public class BStart : MonoBehaviour
     }
     public IEnumerator Fade1(float velo)
     {
-        if ((bool)(UnityEngine.Object)fade1_obj)
+        if (fade1_obj)
         {
             fade1_obj.transform.position = new Vector3(0, 0, 0);
             fade1_obj.guiTexture.pixelInset = new Rect(0, 0, Screen.width, Screen.height);
@@ -707,12 +707,12 @@ public class BStart : MonoBehaviour
     }
     public void ativa_path()
     {
-        if ((bool)(UnityEngine.Object)path_obj)
+        if (path_obj)
         {
             path_scri.ativar = 1;
             path_scri.ativo = -1;
         }
-        if ((bool)(UnityEngine.Object)info_obj)
+        if (info_obj)
         {
             texto_material = "Materials: \n       ";
             if (info_scri.tem_madeira == 1) texto_material = texto_material + ("wood, ");
@@ -721,7 +721,7 @@ public class BStart : MonoBehaviour
             if (info_scri.tem_cabos == 1) texto_material = texto_material + ("cables, ");
             if (info_scri.tem_pistao == 1) texto_material = texto_material + ("piston, ");
             texto_tamanho = " " + info_scri.vao_ponte;
-            if ((bool)(UnityEngine.Object)strings) texto_tamanho = texto_tamanho + (strings.metros);
+            if (strings) texto_tamanho = texto_tamanho + (strings.metros);
             var budget = info_scri.budget;
             var budget_str = string.Format("{0:0,0}", budget);
             if (modo_jogo == 2)
@@ -735,12 +735,12 @@ public class BStart : MonoBehaviour
     }
     public void desliga_path()
     {
-        if ((bool)(UnityEngine.Object)path_obj)
+        if (path_obj)
         {
             path_scri.ativar = 0;
             path_scri.ativo = -1;
         }
-        if ((bool)(UnityEngine.Object)grid_obj)
+        if (grid_obj)
         {
             grid_scri = (BGrid)grid_obj.GetComponent(typeof(BGrid));
             grid_obj.transform.position = grid_scri.pos_inicial;
@@ -765,7 +765,7 @@ public class BStart : MonoBehaviour
     public void Atualiza_liberados()
     {
         dados_obj = GameObject.Find("1_Dados");
-        if ((bool)(UnityEngine.Object)dados_obj)
+        if (dados_obj)
         {
             mapa_liberado1 = dados_scri.mapa_liberado1;
             mapa_liberado2 = dados_scri.mapa_liberado2;
@@ -783,9 +783,9 @@ public class BStart : MonoBehaviour
     }
     public IEnumerator Sair_jogo_mesmo()
     {
-        if ((bool)(UnityEngine.Object)globais) globais_scri.saindo = 1;
+        if (globais) globais_scri.saindo = 1;
         musica_obj = GameObject.Find("0_Musica");
-        if ((bool)(UnityEngine.Object)musica_obj)
+        if (musica_obj)
         {
             BMusica mus_scri = null;
             mus_scri = (BMusica)musica_obj.GetComponent(typeof(BMusica));
@@ -798,7 +798,7 @@ public class BStart : MonoBehaviour
         saindo = 1;
         // Profile and state are saved before the exit screen, so the data is stored even when the
         // wait ends with a key press.
-        if ((bool)(UnityEngine.Object)dados_obj)
+        if (dados_obj)
         {
             dados_scri.Save_perfil(0);
             dados_scri.Save_estado();
@@ -848,7 +848,7 @@ public class BStart : MonoBehaviour
         if (quality_nivel == 0) modo_grafico = 1;
         if (quality_nivel == 3) modo_grafico = 2;
         if (quality_nivel == 5) modo_grafico = 3;
-        if ((bool)(UnityEngine.Object)UnityEngine.Terrain.activeTerrain)
+        if (UnityEngine.Terrain.activeTerrain)
         {
             // Vegetation mode is read back from the terrain detail distance: 0 gives mode 1, 1 to
             // 100 gives mode 2, and above 100 gives mode 3.
@@ -864,7 +864,7 @@ public class BStart : MonoBehaviour
         // parameter is not used.
         yield return new WaitForSeconds(0.1f);
         textos = GameObject.Find("1_Textos");
-        if ((bool)(UnityEngine.Object)textos)
+        if (textos)
             strings = (BTextENG)textos.GetComponent(typeof(BTextENG));
         else Debug.Log("IDIOMA -- NAO *** TEXTOS / MENU = nao encontrou");
     }
@@ -874,7 +874,7 @@ public class BStart : MonoBehaviour
         sky_obj.SetActiveRecursively(true);
         sky_scri.TIME = hora;
         sun_obj.SetActiveRecursively(true);
-        if ((bool)(UnityEngine.Object)sol_obj) sol_obj.light.enabled = false;
+        if (sol_obj) sol_obj.light.enabled = false;
         // The current fog is saved before switching to long linear fog for the skydome, and
         // Desliga_skydome restores it. Calling this twice in a row would overwrite the saved
         // values with the skydome ones.
@@ -890,7 +890,7 @@ public class BStart : MonoBehaviour
     {
         sky_obj.SetActiveRecursively(false);
         sun_obj.SetActiveRecursively(false);
-        if ((bool)(UnityEngine.Object)sol_obj) sol_obj.light.enabled = true;
+        if (sol_obj) sol_obj.light.enabled = true;
         RenderSettings.fogEndDistance = fog_normal_end;
         RenderSettings.fogMode = fog_normal_mode;
         Volta_lightmap();
@@ -921,7 +921,7 @@ public class BStart : MonoBehaviour
         }
         yield return new WaitForSeconds(0.1f);
         musica_obj = GameObject.Find("0_Musica");
-        if ((bool)(UnityEngine.Object)musica_obj)
+        if (musica_obj)
         {
             BMusica mus = null;
             mus = (BMusica)musica_obj.GetComponent(typeof(BMusica));
@@ -1022,7 +1022,7 @@ public class BStart : MonoBehaviour
         var conta = 0;
         foreach (var arvore in arvores_cena)
         {
-            if ((bool)(UnityEngine.Object)arvore)
+            if (arvore)
                 arvore.SetActiveRecursively(true);
             conta++;
         }
@@ -1109,7 +1109,7 @@ public class BStart : MonoBehaviour
     }
     public IEnumerator Steam_lista_mapas()
     {
-        if ((bool)(UnityEngine.Object)steam_scri)
+        if (steam_scri)
         {
             steam_scri.BuscaMapas(0);
             // Page 0 is requested, then the result is read back after a fixed seven-second wait. A
@@ -1132,7 +1132,7 @@ public class BStart : MonoBehaviour
     }
     public IEnumerator Zera_lista_Steam()
     {
-        if ((bool)(UnityEngine.Object)steam_scri)
+        if (steam_scri)
         {
             mostra_icone = 1;
             icone_tempo = 7;
@@ -1151,7 +1151,7 @@ public class BStart : MonoBehaviour
     public IEnumerator Atualiza_lista_mapas()
     {
         yield return new WaitForSeconds(0.1f);
-        if ((bool)(UnityEngine.Object)steam_scri)
+        if (steam_scri)
         {
             mostra_icone = 1;
             icone_tempo = 1;

@@ -29,7 +29,7 @@ public class TCamera : MonoBehaviour
 			return;
 		}
 		GameObject foco = GameObject.Find("Foco1");
-		if ((bool)foco)
+		if (foco)
 		{
 			if (seta_camera == 1)
 			{

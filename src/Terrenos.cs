@@ -916,7 +916,7 @@ public partial class Terrenos : MonoBehaviour
 		dados_obj = GameObject.Find("1_Dados");
 		// Without a "1_Dados" object, load_custom, idioma, mapa_antes_editor and custom_entra_menu
 		// keep their field values, so idioma stays 1.
-		if ((bool)dados_obj)
+		if (dados_obj)
 		{
 			// The pending-load flag and name must be read before the flag is cleared two lines
 			// below. Otherwise the request is lost, and if the flag were left set, the next scene
@@ -936,7 +936,7 @@ public partial class Terrenos : MonoBehaviour
 		globais = GameObject.Find("BGlobais");
 		observer = GameObject.Find("Observer");
 		// Without "BGlobais", img_mate1 to img_mate8 keep whatever the inspector assigned.
-		if ((bool)globais)
+		if (globais)
 		{
 			img_mate1 = (Texture2D)UnityScript.Lang.UnityRuntimeServices.GetProperty(globais.GetComponent("BGlobais"), "img_mat1");
 			img_mate2 = (Texture2D)UnityScript.Lang.UnityRuntimeServices.GetProperty(globais.GetComponent("BGlobais"), "img_mat2");
@@ -948,7 +948,7 @@ public partial class Terrenos : MonoBehaviour
 			img_mate8 = (Texture2D)UnityScript.Lang.UnityRuntimeServices.GetProperty(globais.GetComponent("BGlobais"), "img_mat8");
 		}
 		sol = GameObject.Find("Sol");
-		if ((bool)sol)
+		if (sol)
 		{
 			// The sun's light colour is set to the scene's ambient colour.
 			sol.GetComponent<Light>().color = RenderSettings.ambientLight;
@@ -1001,7 +1001,7 @@ public partial class Terrenos : MonoBehaviour
 		aux_alturas = data.GetHeights(0, 0, terreno_x, terreno_y);
 		// agua_obj must be set in the inspector. If it is not, agua_script and the normal shader
 		// and material stay unset.
-		if ((bool)agua_obj)
+		if (agua_obj)
 		{
 			agua_script = agua_obj.GetComponent("Water");
 			// Keeps the water's original shader and material so agua_shader_editor or
