@@ -58,30 +58,30 @@ public class BGira : MonoBehaviour
 				// modo_eixo 0, 1, 2 picks X, Y, Z; other values leave it still.
 				if (modo_eixo == 0)
 				{
-					peca_girar.transform.Rotate(new Vector3(velocidade, (float)0, (float)0) * Time.deltaTime);
+					peca_girar.transform.Rotate(new Vector3(velocidade, 0, 0) * Time.deltaTime);
 				}
 				if (modo_eixo == 1)
 				{
-					peca_girar.transform.Rotate(new Vector3((float)0, velocidade, (float)0) * Time.deltaTime);
+					peca_girar.transform.Rotate(new Vector3(0, velocidade, 0) * Time.deltaTime);
 				}
 				if (modo_eixo == 2)
 				{
-					peca_girar.transform.Rotate(new Vector3((float)0, (float)0, velocidade) * Time.deltaTime);
+					peca_girar.transform.Rotate(new Vector3(0, 0, velocidade) * Time.deltaTime);
 				}
 			}
 			else
 			{
 				if (modo_eixo == 0)
 				{
-					peca_girar.transform.Rotate(new Vector3(velocidade, (float)0, (float)0) * Time.deltaTime, Space.World);
+					peca_girar.transform.Rotate(new Vector3(velocidade, 0, 0) * Time.deltaTime, Space.World);
 				}
 				if (modo_eixo == 1)
 				{
-					peca_girar.transform.Rotate(new Vector3((float)0, velocidade, (float)0) * Time.deltaTime, Space.World);
+					peca_girar.transform.Rotate(new Vector3(0, velocidade, 0) * Time.deltaTime, Space.World);
 				}
 				if (modo_eixo == 2)
 				{
-					peca_girar.transform.Rotate(new Vector3((float)0, (float)0, velocidade) * Time.deltaTime, Space.World);
+					peca_girar.transform.Rotate(new Vector3(0, 0, velocidade) * Time.deltaTime, Space.World);
 				}
 			}
 		}

@@ -221,9 +221,9 @@ public partial class Terrenos : MonoBehaviour
 			if((((aux_alt	>	(((Screen.height	-	20)))))))	{ aux_alt	=	((int)(Screen.height	-	20)); }
 			if((((aux_alt	<	(((10)))))))	{ aux_alt	=	10; }
 			GUI.skin	=	skin2b;
-			GUI.Label((new Rect((float)(aux_larg	-	2), (float)(aux_alt	+	2), 400f, 60f)), GUI.tooltip);
+			GUI.Label((new Rect((aux_larg	-	2), (aux_alt	+	2), 400f, 60f)), GUI.tooltip);
 			GUI.skin	=	skin2;
-			GUI.Label((new Rect((float)aux_larg, (float)aux_alt, 400f, 60f)), GUI.tooltip);
+			GUI.Label((new Rect(aux_larg, aux_alt, 400f, 60f)), GUI.tooltip);
 			// aux_X1 ends as 1 when a tooltip is showing and 0 otherwise; it is a local, so the
 			// value does not outlive this call.
 			if(!(string.IsNullOrEmpty(GUI.tooltip)))	{ aux_X1	=	1; }
@@ -245,7 +245,7 @@ public partial class Terrenos : MonoBehaviour
 						// The icon is drawn 64 px above the pointer so it does not cover the spot
 						// being aimed at.
 						aux_Y1	=	((int)((Screen.height	-	UnityEngine.Input.mousePosition.y)	-	64));
-						GUI.DrawTexture((new Rect((float)aux_X1, (float)aux_Y1, 64f, 64f)), img_nao_pode);
+						GUI.DrawTexture((new Rect(aux_X1, aux_Y1, 64f, 64f)), img_nao_pode);
 					}
 				}
 			}
@@ -507,7 +507,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				// The slider returns a float; it is cast to int and rounded again so the stored
 				// amount is always a whole number.
-				madeira_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), (float)madeira_dar, (float)0, (float)1000)));
+				madeira_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), madeira_dar, 0, 1000)));
 				madeira_dar	=	((int)Math.Round(Convert.ToDouble((float)madeira_dar),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_mate1);
 				aux_Y1	+=	20;
@@ -518,7 +518,7 @@ public partial class Terrenos : MonoBehaviour
 				GUI.DrawTexture((new Rect((tamanho	+	360), aux_Y1	-	5, 24f, 24f)), img_mais);
 				aco_dar	=	((int)(Mathf.Clamp(Convert.ToSingle(aco_dar), Convert.ToSingle(0), Convert.ToSingle(1000))));
 				aux_Y1	+=	20;
-				aco_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), (float)aco_dar, (float)0, (float)1000)));
+				aco_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), aco_dar, 0, 1000)));
 				aco_dar	=	((int)Math.Round(Convert.ToDouble((float)aco_dar),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_mate2);
 				aux_Y1	+=	20;
@@ -529,7 +529,7 @@ public partial class Terrenos : MonoBehaviour
 				GUI.DrawTexture((new Rect((tamanho	+	360), aux_Y1	-	5, 24f, 24f)), img_mais);
 				ferro_dar	=	((int)(Mathf.Clamp(Convert.ToSingle(ferro_dar), Convert.ToSingle(0), Convert.ToSingle(1000))));
 				aux_Y1	+=	20;
-				ferro_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), (float)ferro_dar, (float)0, (float)1000)));
+				ferro_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), ferro_dar, 0, 1000)));
 				ferro_dar	=	((int)Math.Round(Convert.ToDouble((float)ferro_dar),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_mate6);
 				aux_Y1	+=	20;
@@ -540,7 +540,7 @@ public partial class Terrenos : MonoBehaviour
 				GUI.DrawTexture((new Rect((tamanho	+	360), aux_Y1	-	5, 24f, 24f)), img_mais);
 				cabos_dar	=	((int)(Mathf.Clamp(Convert.ToSingle(cabos_dar), Convert.ToSingle(0), Convert.ToSingle(1000))));
 				aux_Y1	+=	20;
-				cabos_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), (float)cabos_dar, (float)0, (float)1000)));
+				cabos_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), cabos_dar, 0, 1000)));
 				cabos_dar	=	((int)Math.Round(Convert.ToDouble((float)cabos_dar),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_mate3);
 				aux_Y1	+=	20;
@@ -553,7 +553,7 @@ public partial class Terrenos : MonoBehaviour
 				// the slider; the two limits must be changed together.
 				pistao_dar	=	((int)(Mathf.Clamp(Convert.ToSingle(pistao_dar), Convert.ToSingle(0), Convert.ToSingle(500))));
 				aux_Y1	+=	20;
-				pistao_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), (float)pistao_dar, (float)0, (float)500)));
+				pistao_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), pistao_dar, 0, 500)));
 				pistao_dar	=	((int)Math.Round(Convert.ToDouble((float)pistao_dar),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_mate5);
 				aux_Y1	+=	20;
@@ -564,7 +564,7 @@ public partial class Terrenos : MonoBehaviour
 				GUI.DrawTexture((new Rect((tamanho	+	360), aux_Y1	-	5, 24f, 24f)), img_mais);
 				concreto_dar	=	((int)(Mathf.Clamp(Convert.ToSingle(concreto_dar), Convert.ToSingle(0), Convert.ToSingle(1000))));
 				aux_Y1	+=	20;
-				concreto_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), (float)concreto_dar, (float)0, (float)1000)));
+				concreto_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), concreto_dar, 0, 1000)));
 				concreto_dar	=	((int)Math.Round(Convert.ToDouble((float)concreto_dar),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_mate7);
 				aux_Y1	+=	20;
@@ -575,7 +575,7 @@ public partial class Terrenos : MonoBehaviour
 				GUI.DrawTexture((new Rect((tamanho	+	360), aux_Y1	-	5, 24f, 24f)), img_mais);
 				suspensao_dar	=	((int)(Mathf.Clamp(Convert.ToSingle(suspensao_dar), Convert.ToSingle(0), Convert.ToSingle(1000))));
 				aux_Y1	+=	20;
-				suspensao_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), (float)suspensao_dar, (float)0, (float)1000)));
+				suspensao_dar	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	10), aux_Y1, 380f, 20f)), suspensao_dar, 0, 1000)));
 				suspensao_dar	=	((int)Math.Round(Convert.ToDouble((float)suspensao_dar),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_mate8);
 			}
@@ -607,7 +607,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				// Limits: cars, trucks and tanks 0-9, trains 0-4, ships 0-1, wind and earthquake
 				// 0-5.
-				quantos_carros	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), (float)quantos_carros, (float)0, (float)9)));
+				quantos_carros	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), quantos_carros, 0, 9)));
 				quantos_carros	=	((int)Math.Round(Convert.ToDouble((float)quantos_carros),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_carro);
 				if(GUI.Button((new Rect((tamanho	+	320), aux_Y1	-	10, 30f, 30f)), string.Empty))	{ quantos_carros--; }
@@ -618,7 +618,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{(new Rect(tamanho, aux_Y1, 400f, 460f)), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "m2202"), " :  "), (object)(quantos_caminhoes))}, typeof(MonoBehaviour));
 				aux_Y1	+=	20;
-				quantos_caminhoes	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), (float)quantos_caminhoes, (float)0, (float)9)));
+				quantos_caminhoes	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), quantos_caminhoes, 0, 9)));
 				quantos_caminhoes	=	((int)Math.Round(Convert.ToDouble((float)quantos_caminhoes),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_caminhao);
 				if(GUI.Button((new Rect((tamanho	+	320), aux_Y1	-	10, 30f, 30f)), string.Empty))	{ quantos_caminhoes--; }
@@ -629,7 +629,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{(new Rect(tamanho, aux_Y1, 400f, 460f)), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "m2203"), " :  "), (object)(quantos_trens))}, typeof(MonoBehaviour));
 				aux_Y1	+=	20;
-				quantos_trens	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), (float)quantos_trens, (float)0, (float)4)));
+				quantos_trens	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), quantos_trens, 0, 4)));
 				quantos_trens	=	((int)Math.Round(Convert.ToDouble((float)quantos_trens),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_trem);
 				if(GUI.Button((new Rect((tamanho	+	320), aux_Y1	-	10, 30f, 30f)), string.Empty))	{ quantos_trens--; }
@@ -640,7 +640,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{(new Rect(tamanho, aux_Y1, 400f, 460f)), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "m2204"), " :  "), (object)(quantos_navios))}, typeof(MonoBehaviour));
 				aux_Y1	+=	20;
-				quantos_navios	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), (float)quantos_navios, (float)0, (float)1)));
+				quantos_navios	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), quantos_navios, 0, 1)));
 				quantos_navios	=	((int)Math.Round(Convert.ToDouble((float)quantos_navios),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_navio);
 				if(GUI.Button((new Rect((tamanho	+	320), aux_Y1	-	10, 30f, 30f)), string.Empty))	{ quantos_navios--; }
@@ -651,7 +651,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{(new Rect(tamanho, aux_Y1, 400f, 460f)), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "m2208"), " :  "), (object)(quantos_tanques))}, typeof(MonoBehaviour));
 				aux_Y1	+=	20;
-				quantos_tanques	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), (float)quantos_tanques, (float)0, (float)9)));
+				quantos_tanques	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), quantos_tanques, 0, 9)));
 				quantos_tanques	=	((int)Math.Round(Convert.ToDouble((float)quantos_tanques),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_tanque);
 				if(GUI.Button((new Rect((tamanho	+	320), aux_Y1	-	10, 30f, 30f)), string.Empty))	{ quantos_tanques--; }
@@ -662,7 +662,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{(new Rect(tamanho, aux_Y1, 400f, 460f)), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "m2205"), " :  "), (object)(quanto_vento))}, typeof(MonoBehaviour));
 				aux_Y1	+=	20;
-				quanto_vento	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), (float)quanto_vento, (float)0, (float)5)));
+				quanto_vento	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), quanto_vento, 0, 5)));
 				quanto_vento	=	((int)Math.Round(Convert.ToDouble((float)quanto_vento),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_vento);
 				if(GUI.Button((new Rect((tamanho	+	320), aux_Y1	-	10, 30f, 30f)), string.Empty))	{ quanto_vento--; }
@@ -673,7 +673,7 @@ public partial class Terrenos : MonoBehaviour
 				aux_Y1	+=	20;
 				UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{(new Rect(tamanho, aux_Y1, 400f, 460f)), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "m2206"), " :  "), (object)(quanto_terremoto))}, typeof(MonoBehaviour));
 				aux_Y1	+=	20;
-				quanto_terremoto	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), (float)quanto_terremoto, (float)0, (float)5)));
+				quanto_terremoto	=	((int)(GUI.HorizontalSlider((new Rect((tamanho	+	40), aux_Y1, 250f, 30f)), quanto_terremoto, 0, 5)));
 				quanto_terremoto	=	((int)Math.Round(Convert.ToDouble((float)quanto_terremoto),MidpointRounding.AwayFromZero));
 				GUI.DrawTexture((new Rect((tamanho	-	100), aux_Y1	-	25, 80f, 40f)), img_terremoto);
 				if(GUI.Button((new Rect((tamanho	+	320), aux_Y1	-	10, 30f, 30f)), string.Empty))	{ quanto_terremoto--; }
@@ -962,13 +962,13 @@ public partial class Terrenos : MonoBehaviour
 					 // Each row is a 35 px button with the name drawn as a label on top; a click
 					 // only selects, it does not load.
 					 tit01	=	((string)(arquivos[i]));
-					if(GUI.Button((new Rect(5f, (float)aux_X1, 460f, 35f)), string.Empty))
+					if(GUI.Button((new Rect(5f, aux_X1, 460f, 35f)), string.Empty))
 					{
 						file_sel	=	((string)(arquivos[i]));
 						som	=	1;
 						escolheu_arquivo	=	1;
 					}
-					GUI.Label((new Rect(10f, (float)aux_X1, 460f, 35f)), tit01);
+					GUI.Label((new Rect(10f, aux_X1, 460f, 35f)), tit01);
 					aux_X1	+=	35;
 				}
 				GUI.EndScrollView();
@@ -1050,9 +1050,9 @@ public partial class Terrenos : MonoBehaviour
 			{
 				// The pointer image is drawn only in the lowest 100 px of the screen (mouse y
 				// counts from the bottom).
-				if(!((UnityEngine.Input.mousePosition.y	>=	100)))	{ GUI.DrawTexture((new Rect(UnityEngine.Input.mousePosition.x, (float)(Screen.height	-	UnityEngine.Input.mousePosition.y), 64f, 64f)), seta_mouse); }
+				if(!((UnityEngine.Input.mousePosition.y	>=	100)))	{ GUI.DrawTexture((new Rect(UnityEngine.Input.mousePosition.x, (Screen.height	-	UnityEngine.Input.mousePosition.y), 64f, 64f)), seta_mouse); }
 				// The bar behind the bottom toolbar is 150 px high.
-				GUI.Box((new Rect(0f, (float)(Screen.height	-	150), (float)Screen.width, (float)Screen.height)), string.Empty);
+				GUI.Box((new Rect(0f, (Screen.height	-	150), Screen.width, Screen.height)), string.Empty);
 				// Brush 5 sets a fixed height; the panel shows it in metres: 0.5 x 600 / 6.4 =
 				// 46.9, shown as 47.
 				if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(brush_modo, 5))
@@ -1065,7 +1065,7 @@ public partial class Terrenos : MonoBehaviour
 					float	dim_salvo	=	altura_fixa	*	600f;
 					dim_salvo	/=	6.4f;
 					dim_salvo	=	Mathf.RoundToInt(dim_salvo);
-					GUI.Box((new Rect(tamanho, aux_Y1, (float)aux_larg, (float)aux_alt)), string.Empty);
+					GUI.Box((new Rect(tamanho, aux_Y1, aux_larg, aux_alt)), string.Empty);
 					// While the pointer is inside a panel, sobre_menu is set to 1. It was reset to
 					// 0 at the start of OnGUI, so it stays 1 only for the current frame.
 					if((((UnityEngine.Input.mousePosition.x	>=	tamanho))))
@@ -1201,7 +1201,7 @@ public partial class Terrenos : MonoBehaviour
 					aux_alt	=	(Screen.height	-	260)	-	80;
 					grid_menor	=	650;
 					grid_maior	=	190;
-					GUI.Box((new Rect((float)aux_larg, (float)aux_alt, (float)grid_menor, (float)grid_maior)), string.Empty);
+					GUI.Box((new Rect(aux_larg, aux_alt, grid_menor, grid_maior)), string.Empty);
 					// Unlike the tree and paint panels, this one also sets sobre_menu to 0
 					// explicitly in every miss branch.
 					if((((UnityEngine.Input.mousePosition.x	>=	aux_larg))))
@@ -1225,10 +1225,10 @@ public partial class Terrenos : MonoBehaviour
 					aux_larg	+=	10;
 					aux_alt	+=	5;
 					 aux_str	=	((string)(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "ed65")));
-					GUI.Label((new Rect((float)aux_larg, (float)aux_alt, 400f, 460f)), aux_str);
+					GUI.Label((new Rect(aux_larg, aux_alt, 400f, 460f)), aux_str);
 					aux_larg	+=	5;
 					aux_alt	+=	30;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	1;
 						som	=	1;
@@ -1236,204 +1236,204 @@ public partial class Terrenos : MonoBehaviour
 						// 3 becomes 305.
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj01); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj201); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj301); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj401); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj01); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj201); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj301); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj401); }
 					// The highlight matches the button number in any group, so the frame follows
 					// the button when the group is switched.
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 1)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 201)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 301)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 401))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 1)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 201)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 301)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 401))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	2;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj02); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj202); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj302); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj402); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 2)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 202)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 302)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 402))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj02); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj202); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj302); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj402); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 2)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 202)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 302)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 402))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	3;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj03);
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj03); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj203); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj303); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj403); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 3)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 203)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 303)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 403))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj03);
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj03); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj203); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj303); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj403); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 3)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 203)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 303)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 403))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	4;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj04);
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj04); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj204); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj304); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj404); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 4)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 204)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 304)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 404))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj04);
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj04); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj204); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj304); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj404); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 4)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 204)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 304)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 404))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	5;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj05);
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj05); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj205); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj305); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj405); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 5)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 205)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 305)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 405))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj05);
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj05); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj205); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj305); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj405); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 5)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 205)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 305)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 405))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	6;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj06);
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj06); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj206); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj306); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj406); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 6)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 206)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 306)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 406))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj06);
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj06); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj206); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj306); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj406); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 6)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 206)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 306)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 406))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	7;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj07);
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj07); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj207); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj307); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj407); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 7)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 207)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 307)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 407))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj07);
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj07); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj207); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj307); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj407); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 7)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 207)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 307)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 407))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	8;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj08);
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj08); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj208); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj308); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj408); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 8)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 208)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 308)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 408))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj08);
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj08); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj208); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj308); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj408); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 8)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 208)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 308)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 408))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					// Going back 640 px and forward 80 starts the second row one slot to the right
 					// of the first.
 					aux_larg	-=	640;
 					aux_alt	+=	70;
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	9;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj09);
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj09); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj209); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj309); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj409); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 9)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 209)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 309)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 409))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj09);
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj09); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj209); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj309); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj409); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 9)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 209)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 309)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 409))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	10;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj10); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj210); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj310); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj410); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 10)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 210)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 310)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 410))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj10); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj210); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj310); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj410); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 10)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 210)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 310)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 410))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	11;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj11); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj211); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj311); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj411); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 11)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 211)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 311)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 411))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj11); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj211); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj311); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj411); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 11)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 211)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 311)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 411))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	12;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj12); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj212); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj312); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj412); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 12)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 212)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 312)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 412))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj12); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj212); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj312); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj412); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 12)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 212)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 312)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 412))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	13;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj13); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj213); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj313); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj413); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 13)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 213)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 313)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 413))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj13); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj213); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj313); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj413); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 13)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 213)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 313)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 413))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	14;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj14); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj214); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj314); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj414); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 14)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 214)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 314)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 414))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj14); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj214); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj314); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj414); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 14)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 214)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 314)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 414))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	15;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj15); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj215); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj315); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj415); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 15)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 215)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 315)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 415))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj15); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj215); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj315); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj415); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 15)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 215)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 315)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 415))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						obj_num	=	16;
 						som	=	1;
 						if(grupo_objetos	>=	2)	{ obj_num	+=	grupo_objetos	*	100; }
 					}
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj16); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj216); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj316); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_obj416); }
-					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 16)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 216)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 316)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 416))	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 1))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj16); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 2))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj216); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 3))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj316); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(grupo_objetos, 4))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_obj416); }
+					if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 16)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 216)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 316)	||	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj_num, 416))	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 				}
 				// Brush 3 plants trees; arvore_tipo 1-12, six per row, in a 490 x 180 panel.
 				if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(brush_modo, 3))
@@ -1442,7 +1442,7 @@ public partial class Terrenos : MonoBehaviour
 					aux_alt	=	(Screen.height	-	260)	-	70;
 					grid_menor	=	490;
 					grid_maior	=	180;
-					GUI.Box((new Rect((float)aux_larg, (float)aux_alt, (float)grid_menor, (float)grid_maior)), string.Empty);
+					GUI.Box((new Rect(aux_larg, aux_alt, grid_menor, grid_maior)), string.Empty);
 					if((((UnityEngine.Input.mousePosition.x	>=	aux_larg))))
 					{
 						if((((UnityEngine.Input.mousePosition.x	<=	((aux_larg	+	grid_menor))))))
@@ -1457,106 +1457,106 @@ public partial class Terrenos : MonoBehaviour
 					aux_larg	+=	10;
 					aux_alt	+=	5;
 					 aux_str	=	((string)(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "ed66")));
-					GUI.Label((new Rect((float)aux_larg, (float)aux_alt, 400f, 460f)), aux_str);
+					GUI.Label((new Rect(aux_larg, aux_alt, 400f, 460f)), aux_str);
 					aux_larg	+=	5;
 					aux_alt	+=	30;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	1;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv1);
-					if(arvore_tipo == 1)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv1);
+					if(arvore_tipo == 1)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	2;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv2);
-					if(arvore_tipo == 2)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv2);
+					if(arvore_tipo == 2)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	3;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv3);
-					if(arvore_tipo == 3)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv3);
+					if(arvore_tipo == 3)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	4;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv4);
-					if(arvore_tipo == 4)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv4);
+					if(arvore_tipo == 4)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	5;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv5);
-					if(arvore_tipo == 5)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv5);
+					if(arvore_tipo == 5)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	6;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv6);
-					if(arvore_tipo == 6)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv6);
+					if(arvore_tipo == 6)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					// 400 px back starts the second row of trees at the first column.
 					aux_larg	-=	400;
 					aux_alt	+=	65;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	7;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv7);
-					if(arvore_tipo == 7)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv7);
+					if(arvore_tipo == 7)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	8;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv8);
-					if(arvore_tipo == 8)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv8);
+					if(arvore_tipo == 8)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	9;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv9);
-					if(arvore_tipo == 9)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv9);
+					if(arvore_tipo == 9)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	10;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv10);
-					if(arvore_tipo == 10)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv10);
+					if(arvore_tipo == 10)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	11;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv11);
-					if(arvore_tipo == 11)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv11);
+					if(arvore_tipo == 11)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						arvore_tipo	=	12;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_arv12);
-					if(arvore_tipo == 12)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_arv12);
+					if(arvore_tipo == 12)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 				}
 				// Brush 2 paints terrain; it uses the same mat_num as the setup window, so both
 				// show the same selection.
@@ -1566,7 +1566,7 @@ public partial class Terrenos : MonoBehaviour
 					aux_alt	=	Screen.height	-	260;
 					grid_menor	=	650;
 					grid_maior	=	110;
-					GUI.Box((new Rect((float)aux_larg, (float)aux_alt, (float)grid_menor, (float)grid_maior)), string.Empty);
+					GUI.Box((new Rect(aux_larg, aux_alt, grid_menor, grid_maior)), string.Empty);
 					if((((UnityEngine.Input.mousePosition.x	>=	aux_larg))))
 					{
 						if((((UnityEngine.Input.mousePosition.x	<=	((aux_larg	+	grid_menor))))))
@@ -1581,72 +1581,72 @@ public partial class Terrenos : MonoBehaviour
 					aux_larg	+=	10;
 					aux_alt	+=	5;
 					 aux_str	=	((string)(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "ed67")));
-					GUI.Label((new Rect((float)aux_larg, (float)aux_alt, 400f, 460f)), aux_str);
+					GUI.Label((new Rect(aux_larg, aux_alt, 400f, 460f)), aux_str);
 					aux_larg	+=	5;
 					aux_alt	+=	30;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	1;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat1);
-					if(mat_num == 1)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat1);
+					if(mat_num == 1)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	2;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat2);
-					if(mat_num == 2)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat2);
+					if(mat_num == 2)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	3;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat3);
-					if(mat_num == 3)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat3);
+					if(mat_num == 3)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	4;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat4);
-					if(mat_num == 4)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat4);
+					if(mat_num == 4)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	5;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat5);
-					if(mat_num == 5)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat5);
+					if(mat_num == 5)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	6;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat6);
-					if(mat_num == 6)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat6);
+					if(mat_num == 6)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	7;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat7);
-					if(mat_num == 7)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat7);
+					if(mat_num == 7)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 					aux_larg	+=	80;
-					if(GUI.Button((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), string.Empty))
+					if(GUI.Button((new Rect(aux_larg, aux_alt, 60f, 60f)), string.Empty))
 					{
 						mat_num	=	8;
 						som	=	1;
 					}
-					GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_mat8);
-					if(mat_num == 8)	{ GUI.DrawTexture((new Rect((float)aux_larg, (float)aux_alt, 60f, 60f)), img_sel2); }
+					GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_mat8);
+					if(mat_num == 8)	{ GUI.DrawTexture((new Rect(aux_larg, aux_alt, 60f, 60f)), img_sel2); }
 				}
 				GUI.skin	=	skin3;
 				tamanho	=	Screen.width	-	55;
@@ -1769,7 +1769,7 @@ public partial class Terrenos : MonoBehaviour
 				GUI.Label((new Rect(tamanho, aux_Y1, 200f, 30f)), Boo.Lang.Runtime.RuntimeServices.op_Addition(aux_str, brush));
 				aux_Y1	+=	20;
 				// Brush size 2-100, truncated to an int each frame.
-				brush	=	((int)(GUI.HorizontalSlider((new Rect(tamanho, aux_Y1, 100f, 30f)), (float)brush, (float)2, (float)100)));
+				brush	=	((int)(GUI.HorizontalSlider((new Rect(tamanho, aux_Y1, 100f, 30f)), brush, 2, 100)));
 				aux_Y1	+=	20;
 				// Strength is stored as a float from 1 to 10; only the label is rounded, so 3.6
 				// shows as 4.
@@ -1907,9 +1907,9 @@ public partial class Terrenos : MonoBehaviour
 			if((((aux_alt	>	(((Screen.height	-	20)))))))	{ aux_alt	=	((int)(Screen.height	-	20)); }
 			if((((aux_alt	<	(((10)))))))	{ aux_alt	=	10; }
 			GUI.skin	=	skin2b;
-			GUI.Label((new Rect((float)(aux_larg	-	2), (float)(aux_alt	+	2), 400f, 60f)), GUI.tooltip);
+			GUI.Label((new Rect((aux_larg	-	2), (aux_alt	+	2), 400f, 60f)), GUI.tooltip);
 			GUI.skin	=	skin2;
-			GUI.Label((new Rect((float)aux_larg, (float)aux_alt, 400f, 60f)), GUI.tooltip);
+			GUI.Label((new Rect(aux_larg, aux_alt, 400f, 60f)), GUI.tooltip);
 			if(!(string.IsNullOrEmpty(GUI.tooltip)))	{ aux_X1	=	1; }
 			else	{ aux_X1	=	0; }
 		}
