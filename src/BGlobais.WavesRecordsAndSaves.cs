@@ -92,7 +92,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 	}
 	public virtual void Tela_load ()
 	{
-		UnityEngine.GameObject tela = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)tela_load,new UnityEngine.Vector3(0,0,1),UnityEngine.Quaternion.identity));
+		UnityEngine.GameObject tela = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(tela_load,new UnityEngine.Vector3(0,0,1),UnityEngine.Quaternion.identity));
 		tela.guiTexture.pixelInset = new UnityEngine.Rect(0,0,UnityEngine.Screen.width,UnityEngine.Screen.height);
 	}
 	/// <summary>
@@ -152,51 +152,51 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			{
 				// Every vehicle is created at y = -1000. From there BCar2, run with ligado and
 				// modo_path set, takes over its movement.
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro1,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro1,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 2)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro2,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro2,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 3)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro3,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro3,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 4)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro4,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro4,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 5)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro5,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro5,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 6)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro6,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro6,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 7)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro7,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro7,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 8)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro8,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro8,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 9)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro9,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro9,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 10)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro10,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro10,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 11)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro11,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro11,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			if (aux_carro == 12)
 			{
-				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)carro12,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+				carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(carro12,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			}
 			carro_scri = (BCar2)carro_criado.GetComponent(typeof(BCar2));
 			// lado_cria_carro is shared by the car, truck, tank and train spawners. Sides
@@ -288,7 +288,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			{
 				qual_modelo = truck3;
 			}
-			carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+			carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			carro_scri = (BCar2)carro_criado.GetComponent(typeof(BCar2));
 			if (lado_cria_carro == 0)
 			{
@@ -370,7 +370,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			{
 				qual_modelo = tank2;
 			}
-			carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+			carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			carro_scri = (BCar2)carro_criado.GetComponent(typeof(BCar2));
 			if (lado_cria_carro == 0)
 			{
@@ -432,7 +432,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 		}
 		UnityEngine.GameObject qual_modelo = null;
 		qual_modelo = train1;
-		carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+		carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 		carro_scri = (BCar2)carro_criado.GetComponent(typeof(BCar2));
 		if (lado_cria_carro == 0)
 		{
@@ -491,7 +491,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			}
 			UnityEngine.GameObject qual_modelo = null;
 			qual_modelo = ship1;
-			carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
+			carro_criado = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(qual_modelo,new UnityEngine.Vector3(0,-1000,0),UnityEngine.Quaternion.identity));
 			carro_scri = (BCar2)carro_criado.GetComponent(typeof(BCar2));
 			carro_scri.lado_anda = 1;
 			carro_scri.ligado = 1;
@@ -966,11 +966,11 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 			ancora_scri = (BAncora)_g[i].GetComponent(typeof(BAncora));
 			if (ancora_scri.fixo == 0)
 			{
-				UnityEngine.Object.Destroy((UnityEngine.Object)_g[i].gameObject);
+				UnityEngine.Object.Destroy(_g[i].gameObject);
 			}
 			if (ancora_scri.fixo == 1 && ancora_scri.criada == 1)
 			{
-				UnityEngine.Object.Destroy((UnityEngine.Object)_g[i].gameObject);
+				UnityEngine.Object.Destroy(_g[i].gameObject);
 			}
 			i++;
 		}
@@ -981,7 +981,7 @@ public partial class BGlobais : UnityEngine.MonoBehaviour
 		int _g3 = _g2.Length;
 		while (i1 < _g3)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)_g2[i1].gameObject);
+			UnityEngine.Object.Destroy(_g2[i1].gameObject);
 			i1++;
 		}
 		Atualiza_estatisticas();

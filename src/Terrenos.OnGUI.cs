@@ -41,18 +41,18 @@ public partial class Terrenos : MonoBehaviour
 				(camera_editor.camera).enabled	=	true;
 				// Each peer object is checked with Unity's implicit bool first, so a missing or
 				// destroyed object is skipped instead of throwing.
-				if(((UnityEngine.Object)(globais)))
+				if(globais)
 				{
 					Boo.Lang.Runtime.RuntimeServices.SetProperty((globais.GetComponent("BGlobais")), "mapa_editor", 1);
 					Boo.Lang.Runtime.RuntimeServices.SetProperty((globais.GetComponent("BGlobais")), "ligado", 1);
 				}
-				if(((UnityEngine.Object)(menu_obj)))
+				if(menu_obj)
 				{
 					Boo.Lang.Runtime.RuntimeServices.SetProperty((menu_obj.GetComponent("BStart")), "modo_menu", 0);
 					Boo.Lang.Runtime.RuntimeServices.SetProperty((menu_obj.GetComponent("BStart")), "mapa_editor", 1);
 				}
-				if(((UnityEngine.Object)(cursor_real)))	{ Boo.Lang.Runtime.RuntimeServices.SetProperty((cursor_real.GetComponent("BCursor")), "mapa_editor", 1); }
-				if(((UnityEngine.Object)(camera_real)))
+				if(cursor_real)	{ Boo.Lang.Runtime.RuntimeServices.SetProperty((cursor_real.GetComponent("BCursor")), "mapa_editor", 1); }
+				if(camera_real)
 				{
 					// seta_rx is set only when the camera is currently in modo_rx 1; other camera
 					// modes are left untouched.
@@ -160,7 +160,7 @@ public partial class Terrenos : MonoBehaviour
 				som	=	2;
 				if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(questao_num, 8))
 				{
-					if(((UnityEngine.Object)(dados_obj)))
+					if(dados_obj)
 					{
 						// The start and restart flags are cleared before the level changes so the
 						// next scene does not start a game straight away.
@@ -281,7 +281,7 @@ public partial class Terrenos : MonoBehaviour
 					 aux_tit01	=	((string)(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "ed60")));
 					// The extra prop hint appears only while a placed object is under the cursor
 					// (sobre_objeto 1).
-					if(((UnityEngine.Object)(obj_sobre))	&&	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sobre_objeto, 1))
+					if(obj_sobre	&&	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sobre_objeto, 1))
 					{
 						 aux_txt01	=	((string)(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "ed61")));
 					}
@@ -301,7 +301,7 @@ public partial class Terrenos : MonoBehaviour
 					 aux_tit01	=	((string)(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "ed63")));
 					// The anchor hint needs sobre_objeto 2, a different value from the prop case
 					// above.
-					if(((UnityEngine.Object)(obj_sobre))	&&	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sobre_objeto, 2))
+					if(obj_sobre	&&	Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sobre_objeto, 2))
 					{
 						 aux_txt01	=	((string)(Boo.Lang.Runtime.RuntimeServices.GetProperty(strings, "ed64")));
 					}
@@ -1099,7 +1099,7 @@ public partial class Terrenos : MonoBehaviour
 						obj_num_atual	=	obj_num;
 						UnityEngine.Object.Destroy(fake_obj);
 					}
-					if(!(((UnityEngine.Object)(fake_obj))))
+					if(!fake_obj)
 					{
 						// obj_num is the group offset plus the button number: group 1 uses 1-16,
 						// groups 2-4 use 201-216, 301-316 and 401-416. A number outside these
@@ -1682,19 +1682,19 @@ public partial class Terrenos : MonoBehaviour
 					// Before playing, the path is switched off and the previews are moved out of
 					// view: fake_obj to y = -1000, fake and fake2 to y = -3000.
 					UnityScript.Lang.UnityRuntimeServices.Invoke((menu_obj.GetComponent("BStart")), "desliga_path", new object[0], typeof(MonoBehaviour));
-					if(((UnityEngine.Object)(fake_obj)))
+					if(fake_obj)
 					{
 						var	posicao	=	fake_obj.transform.position;
 						posicao.y	=	-1000;
 						fake_obj.transform.position	=	posicao;
 					}
-					if(((UnityEngine.Object)(fake)))
+					if(fake)
 					{
 						var	posicao	=	fake.transform.position;
 						posicao.y	=	-3000;
 						fake.transform.position	=	posicao;
 					}
-					if(((UnityEngine.Object)(fake2)))
+					if(fake2)
 					{
 						var	posicao	=	fake2.transform.position;
 						posicao.y	=	-3000;
