@@ -47,16 +47,14 @@ public partial class BGlobais : MonoBehaviour
         {
             if (colocando_ancoras == 0)
             {
-                float novoy = -1000;
                 Vector3 posatu2 = grid_obj.transform.position;
-                posatu2.y = novoy;
+                posatu2.y = -1000;
                 grid_obj.transform.position = posatu2;
             }
             else
             {
-                float novoy = grid_altura;
                 Vector3 posatu2 = grid_obj.transform.position;
-                posatu2.y = novoy;
+                posatu2.y = grid_altura;
                 grid_obj.transform.position = posatu2;
             }
 
@@ -800,9 +798,8 @@ public partial class BGlobais : MonoBehaviour
             // it stays at grid_altura.
             if (modo_menu != 0)
             {
-                float novoy = -1000;
                 Vector3 posatu2 = grid_obj.transform.position;
-                posatu2.y = novoy;
+                posatu2.y = -1000;
                 grid_obj.transform.position = posatu2;
                 if (modo_menu == 8)
                 {
@@ -823,9 +820,8 @@ public partial class BGlobais : MonoBehaviour
                     // value below -500.
                     if (grid_obj.transform.position.y < -500)
                     {
-                        float novoy = grid_altura;
                         Vector3 posatu2 = grid_obj.transform.position;
-                        posatu2.y = novoy;
+                        posatu2.y = grid_altura;
                         grid_obj.transform.position = posatu2;
 
                     }
@@ -871,18 +867,16 @@ public partial class BGlobais : MonoBehaviour
                     if (ligado == 0)
                     {
                         StartCoroutine(Liga_simula());
-                        float novoy = -1000;
                         Vector3 posatu2 = grid_obj.transform.position;
-                        posatu2.y = novoy;
+                        posatu2.y = -1000;
                         grid_obj.transform.position = posatu2;
 
                     }
                     else
                     {
                         Desliga_trilhos();
-                        float novoy = grid_altura;
                         Vector3 posatu2 = grid_obj.transform.position;
-                        posatu2.y = novoy;
+                        posatu2.y = grid_altura;
                         grid_obj.transform.position = posatu2;
 
                         ligado = 0;

@@ -487,19 +487,16 @@ virtual public void Finaliza_suspension (){
 			seg.transform.position = tit;
 			seg.rigidbody.drag = 0.0f; // volta normal
 			seg.rigidbody.angularDrag = 0.05f;
-			int too = 0 ; 
 			Vector3 too2 = seg.transform.eulerAngles;
-			too2.x = too ; 
+			too2.x = 0 ; 
 			seg.transform.eulerAngles = too2; 
 			
-			int too3 = 0 ; 
 			too2 = seg.transform.eulerAngles;
-			too2.y = too3 ; 
+			too2.y = 0 ; 
 			seg.transform.eulerAngles = too2; 
 			
-			int too4 = 0 ; 
 			too2 = seg.transform.eulerAngles;
-			too2.z = too4 ; 
+			too2.z = 0 ; 
 			seg.transform.eulerAngles = too2; 
 	
 			// Each sphere becomes a real anchor. Its mirror link is copied from BSegancora before
