@@ -1115,7 +1115,7 @@ public class BCursor : MonoBehaviour
 														if(tipo_material == 41) metros_material		= globais_scri.metros_madeira_livre;
 														if(tipo_material == 42) metros_material		= globais_scri.metros_aco_livre;
 														if(tipo_material == 43) metros_material		= globais_scri.metros_ferro_livre;
-														if(tamanho_constroi_total*conversao_metro <= metros_material) {}
+														if(tipo_material == 4 || tamanho_constroi_total*conversao_metro <= metros_material) {}
 															else { if(globais) globais_scri.mensagem = 62; nao_pode = 1; Debug.Log("NAO TEM MATERIAL metros disponiveis"); }
 													}
 													else

@@ -69,6 +69,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ARoadDeckIsTakenFromTheRoadLeft()
+        {
+            using (var game = Hud())
+            {
+                game.Run("key Alpha8");
+                Click(game, "-48 32 0", "-18 34 0");
+                var hud = game.Run("screen");
+                Assert.DoesNotContain("\"Not enough material", hud);
+                Assert.Contains("\"Bridge: 4 parts", hud);     // the deck on its two side beams, a talo and a brace
+            }
+        }
+
+        [Fact]
         public void APillarTallerThanTheConcreteLeftIsRefusedAndTheMaterialSwitches()
         {
             using (var game = Hud(37))   // group 4: 20 M of concrete
