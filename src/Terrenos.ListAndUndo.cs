@@ -454,7 +454,8 @@ public partial class Terrenos : MonoBehaviour
         t_undo2_obj = t_undo1_obj;
         t_undo1_obj = quem;
 
-        t_undo_acoes[5] = t_undo_acoes[4];
+        // Slot 5 stays 0: only five entries keep their object and snapshots.
+        t_undo_acoes[5] = 0;
         t_undo_acoes[4] = t_undo_acoes[3];
         t_undo_acoes[3] = t_undo_acoes[2];
         t_undo_acoes[2] = t_undo_acoes[1];

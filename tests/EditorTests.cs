@@ -157,6 +157,20 @@ namespace Tests
         }
 
         [Fact]
+        public void UndoGoesBackFiveStepsAndNoFurther()
+        {
+            using (var game = NewMap())
+            {
+                game.Run("gui Place fixed anchors");
+                foreach (var x in new[] { 900, 950, 1000, 1050, 1100, 1150 }) game.Run($"world {x} 150 464", "frames 2", "click", "frames 2");
+                var first = GameObject.FindGameObjectsWithTag("Pilar").First().transform.position;
+                for (int i = 0; i < 6; i++) game.Run("key U", "frames 2");
+                Assert.Equal(new[] { first }, GameObject.FindGameObjectsWithTag("Pilar").Select(p => p.transform.position));
+                Assert.Empty(UnityEngine.Engine.Errors);
+            }
+        }
+
+        [Fact]
         public void TheHeightBrushRaisesItsMiddleMostAndUndoPutsTheGroundBack()
         {
             using (var game = NewMap())
