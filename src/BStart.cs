@@ -470,10 +470,11 @@ public class BStart : MonoBehaviour
                     var budget = info_scri.budget;
                     // The "0,0" format groups thousands, so 1500000 becomes "1,500,000" with the
                     // separator of the current culture; the budget only appears in game mode 2.
+                    // Like the metres above, the currency is left out while the texts are not found yet.
                     var budget_str = string.Format("{0:0,0}", budget);
                     if (modo_jogo == 2)
                     {
-                        texto_budget = " " + strings.moeda + " " + budget_str;
+                        texto_budget = " " + (strings ? strings.moeda : string.Empty) + " " + budget_str;
                         texto_tamanho = texto_tamanho + (", " + texto_budget);
                     }
                     // Exactly ten wave entries are copied, so info_scri.ondas must hold at least
@@ -933,9 +934,8 @@ public class BStart : MonoBehaviour
     {
         arquivos_total = 0;
         var path = string.Empty;
-        // Custom maps are read from the Custom folder under dir_base. The name is built with
-        // backslashes even when dir_base was set for OS X.
-        path = dir_base + "\\CUSTOM\\";
+        // Custom maps are read from the Custom folder under dir_base.
+        path = dir_base + "//CUSTOM//";
         path_list = path;
         var dirinfo = new DirectoryInfo(path);
         var dummy_arquivos = dirinfo.GetFiles();

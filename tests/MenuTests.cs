@@ -46,5 +46,22 @@ namespace Tests
                 Assert.Equal("14 Level14", game.Run("level").Trim());
             }
         }
+
+        [Fact]
+        public void InTheMoneyModeTheSummaryShowsTheBudgetAndTheWaves()
+        {
+            using (var game = new Game())
+            {
+                var profile = Enumerable.Repeat("0", 80).ToArray();
+                profile[0] = "Ana"; profile[5] = "1"; profile[14] = "2";     // game mode 2: a budget in money
+                Directory.CreateDirectory(game.SavePath("PROFILE1"));
+                File.WriteAllLines(game.SavePath("PROFILE1/PROFILE.txt"), profile);
+                game.Run("frames 100", "gui Play", "wait 15");
+                var summary = game.Run("screen");
+                Assert.Matches("\" 15, +460.000\"", summary);
+                Assert.Contains("tex=img_quake1", summary);
+                Assert.Empty(UnityEngine.Engine.Errors);
+            }
+        }
     }
 }
