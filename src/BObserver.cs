@@ -59,9 +59,9 @@ public class BObserver : MonoBehaviour {
 	
 	public void OnTriggerEnter(Collider quem) {
 		string verifica = quem.gameObject.name;
+		if(verifica != "Agua") return;
 		
-		// Saves the current fog on every trigger entry, not only for water, so that exit can
-		// restore it.
+		// Saves the current fog on entering water, so that leaving it restores it.
 		fog_cor_inicial = RenderSettings.fogColor;
 		fog_min_inicial = RenderSettings.fogStartDistance;
 		fog_max_inicial = RenderSettings.fogEndDistance;
@@ -84,6 +84,7 @@ public class BObserver : MonoBehaviour {
 	}
 	
 	public void OnTriggerExit(Collider quem) {
+		if(quem.gameObject.name != "Agua") return;
 		if(usa_fog == 1)
 			RenderSettings.fog = true;
 		else

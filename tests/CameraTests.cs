@@ -42,6 +42,23 @@ namespace Tests
                 Assert.Equal("Camera [MainCamera] (0, 90.19, -176.43)", Where(game, "Camera"));
             }
         }
+
+        [Fact]
+        public void TheCameraLeavesTheWaterFogBehindAfterPassingBarsUnderWater()
+        {
+            using (var game = BuildTests.Hud())
+            {
+                BuildTests.Click(game, "-48 32 0", "-18 10 0", "18 10 0");      // a bar, its mirror and braces at y 8
+                game.Run("click 1", "wait 1", "gui Camera", "gui Camera follows the cursor", "wait 3");
+                var fog = RenderSettings.fogEndDistance;
+                // Level, down under the water, forward through the bars and braces, then up out of it.
+                game.Run("hold UpArrow", "frames 17", "up UpArrow", "hold S", "frames 118", "up S", "hold Q", "frames 1100", "up Q");
+                Assert.Equal(64f, RenderSettings.fogEndDistance);
+                game.Run("hold W", "frames 60", "up W");
+                Assert.Equal(fog, RenderSettings.fogEndDistance);
+                Assert.Equal(CameraClearFlags.Skybox, Camera.main.clearFlags);
+            }
+        }
     }
 
     public class MusicAndEffectsTests
