@@ -1160,9 +1160,9 @@ public class BCar2 : MonoBehaviour
     //
     public void Liga_path(){ // publico
         modo_path = 1; // ligo path
-        // Starts path mode from point 0 with physics in kinematic mode. Movement then happens
-        // through MovePosition and direct transform changes.
-        ponto_atual = 0;
+        // Starts path mode from point 1, the first point of a path, with physics in kinematic
+        // mode. Movement then happens through MovePosition and direct transform changes.
+        ponto_atual = 1;
         // Kinematic mode keeps gravity and collisions from pushing the car off its path.
         if (rigidbody) rigidbody.isKinematic = true;
     }

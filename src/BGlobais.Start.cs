@@ -213,10 +213,8 @@ public partial class BGlobais : MonoBehaviour{
 		
 		if(grid_obj){
 			grid_altura = grid_obj.transform.position.y;
-			// grid_pos0 is computed before grid_pos1 is read from the Grid, so it is based on
-			// grid_pos1's value from before this block.
-			grid_pos0 = grid_pos1 - grid_step_mini;
 			grid_pos1 = (int)grid_obj.transform.position.z;
+			grid_pos0 = grid_pos1 - grid_step_mini;
 			grid_pos2 = grid_pos1 + grid_step;
 			grid_p2 = grid_pos1 + grid_step_mini;
 			grid_p3 = grid_p2+ grid_step_mini;	
