@@ -59,22 +59,21 @@ public class BObserver : MonoBehaviour {
 	
 	public void OnTriggerEnter(Collider quem) {
 		string verifica = quem.gameObject.name;
-		if(verifica != "Agua") return;
-		
-		// Saves the current fog on entering water, so that leaving it restores it.
-		fog_cor_inicial = RenderSettings.fogColor;
-		fog_min_inicial = RenderSettings.fogStartDistance;
-		fog_max_inicial = RenderSettings.fogEndDistance;
-		
-		if(RenderSettings.fog == true)
-			usa_fog = 1;
-		else
-			usa_fog = 0;
-		
-		fog_tipo = RenderSettings.fogMode;
 		
 		if(verifica == "Agua")
 		{
+			// Saves the current fog on entering water, so that leaving it restores it.
+			fog_cor_inicial = RenderSettings.fogColor;
+			fog_min_inicial = RenderSettings.fogStartDistance;
+			fog_max_inicial = RenderSettings.fogEndDistance;
+			
+			if(RenderSettings.fog == true)
+				usa_fog = 1;
+			else
+				usa_fog = 0;
+			
+			fog_tipo = RenderSettings.fogMode;
+			
 			RenderSettings.fogMode = FogMode.Linear; // Linear ou -> Exponential ou -> ExponentialSquared
 			RenderSettings.fog = true;
 			RenderSettings.fogColor = cor_agua;
